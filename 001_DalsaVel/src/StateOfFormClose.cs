@@ -1,0 +1,14 @@
+namespace DalsaVel
+{
+	/// <summary>
+	/// Default value is Exit, not None, since Exit equals zero.
+	/// </summary>
+	public enum StateOfFormClose
+	{
+		Exit,
+		Cancel,
+		Close,
+		Hide,
+		None
+	}
+}
