@@ -57,6 +57,18 @@ namespace DalsaVel
         /// Starts as an empty list rather than null, so callers can add to it without a null check.
         /// </summary>
         public static List<LabelModel> lblList = new List<LabelModel>();
+        /// <summary>
+        /// 已标记完成的操作题题型
+        /// </summary>
+        public static List<int> Target = null;
+        /// <summary>
+        /// 非练习时选择题只能进入一次
+        /// </summary>
+        public static bool entryChoice;
+        /// <summary>
+        /// 考生盘：答案和解压的考试文件所在（App.config 的 Volume，相对程序目录）
+        /// </summary>
+        public static string Volume = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["Volume"]);
         public Common()
         {
         }

@@ -265,17 +265,16 @@ namespace DalsaVel
             {
                 // Builds the extra filter only when match rows exist for this exam; otherwise pw
                 // stays empty and only the exam number filters the query.
-                pw = "and wlpid in('" + list_match1[0].ProblemTypeId.ToString() + "','" + list_match1[0].MatchExamNumber + "'";
+                pw = ",'" + list_match1[0].MatchExamNumber + "'";
                 for (int i = 1; i < list_match1.Count;i++ )
                 {
-                    pw = pw + "," + list_match1[i].ProblemTypeId.ToString() + "','" + list_match1[i].MatchExamNumber + "'";                   
+                    pw = pw + ",'" + list_match1[i].MatchExamNumber + "'";
                 }
-                pw = "(" + pw + ")";               
             }
 
             // Only the numeric form of the exam number reaches the query text; ToSqlNumber turns
             // anything that does not parse into 0.
-            ExamDt = new BLL.JFT_Problem().GetProblem("SELECT * FROM dbo.ttwl2009_tk WHERE wlpid IN(" + ToSqlNumber(Common.ExamNumber) + ')' + pw + ") ORDER BY id DESC ");
+            ExamDt = new BLL.JFT_Problem().GetProblem("SELECT * FROM dbo.ttwl2009_tk WHERE wlpid IN(" + ToSqlNumber(Common.ExamNumber) + pw + ") ORDER BY id DESC ");
             int EnterSum = -1;
             TiMuInfo UserTimuInfo = null;
             TiMuInfo Answertiminfo = null;
@@ -286,7 +285,7 @@ namespace DalsaVel
             for (int i = 0; i < list_YiJi.Count; i++)
             {
                 string SonId = GetSJWLSonsId(this.classifyDt, list_YiJi[i].Id.ToString());
-                DataRow[] dr = ExamDt.Select("typeid IN(" + SonId + ")", "newid()");
+                DataRow[] dr = ExamDt.Select("typeid IN(" + SonId.TrimEnd(',') + ")");
                 foreach (DataRow row in dr)
                 {
                     // typeode 1 is single choice and 2 is true/false. Any other value matches no
@@ -967,7 +966,7 @@ namespace DalsaVel
             // m_index is passed as the displayed number; writeQuestion_Click adds the sub-question
             // position to it when locating the card.
             string strbody = _ctPage.CreateBody(dt.Rows[0], m_index, temp.Answers, temp.AnswersImg);
-            _template = _ctPage.startTag.ToString();
+            _template = _ctPage.startTag.ToString() + System.IO.File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + @"Html\Question.htm");
             _template = _template.Replace(CommConstant.HtmlStyleDecPlaceholder, _ctPage.styleCss);
             // Pictures resolve under TikuData\<course sign>\html\ in the application folder. The
             // sign was split off from the terminal part in the constructor.

@@ -302,6 +302,9 @@ namespace DalsaVel
                 sb.Append("</li>");
                 sb.Append("<p><br/>");
                 sb.Append(Choices);
+                // The answer box and the mark box show ImageName[0]; the form restyles them.
+                sb.Append("<div id=\"div_" + dr["RESID"] + "_0\" style=\"background:url(@PicPathpadding" + ImageName[0] + ") no-repeat\">答题</div>");
+                sb.Append("<textarea name=\"editQuestion\" id=\"mark_" + dr["RESID"] + "_0\" style=\"background:url(@PicPathpadding" + ImageName[0] + ") no-repeat\">标记</textarea>");
                 sb.Append("</li>");
                 string resolve = string.IsNullOrEmpty(StemPic) ? "无解析" : StemPic;
                 sb.Append("</p><hr/><b>");
@@ -341,18 +344,18 @@ namespace DalsaVel
                     // Pre-checking uses only UserAnswer[0]. A letter counts as chosen if it
                     // appears anywhere in that string, so "AC" checks both A and C. A null or
                     // empty array throws here.
-                    str += string.Format("<td><input type=\"radio\" " + (UserAnswer[0].Contains(this.arrGroup[i].ToString()) ? "checked=\"checked\"" : "") + " name=\"{0}\" value=\"{1}\" id=\"0\"/>{2}<p>{2}</td>"
-                       , this.arrGroup[i]
-                       , dr["examnumber"] + "@：｜" + i
+                    str += string.Format("<td><input type=\"radio\" " + (UserAnswer[0].Contains(this.arrGroup[i].ToString()) ? "checked=\"checked\"" : "") + " name=\"rad_{0}\" value=\"{1}\" id=\"{0}_{1}\"/>{2}<p>{2}</td>"
+                       , dr["RESID"]
+                       , i + 1
                        , strArray[i]);
                 }
                 if (dr["TopicsType"].ToString() == "多选题")
                 {
-                    // Each checkbox is named by its letter, so the boxes are independent and can
-                    // be selected together. The letter is also printed after the choice text.
-                    str += string.Format("<td><input type=\"checkbox\" " + (UserAnswer[0].Contains(this.arrGroup[i].ToString()) ? "checked=\"checked\"" : "") + " name=\"{0}\" value=\"{1}\"/>{2}<p>{3}</td>"
-                        , this.arrGroup[i]
-                        , dr["examnumber"] + "@：｜" + i, strArray[i], this.arrGroup[i]);
+                    // Each checkbox is named check_<ResID> and valued by its position from 1, so
+                    // the boxes can be selected together. The letter is printed after the text.
+                    str += string.Format("<td><input type=\"checkbox\" " + (UserAnswer[0].Contains(this.arrGroup[i].ToString()) ? "checked=\"checked\"" : "") + " name=\"check_{0}\" value=\"{1}\" id=\"{0}_{1}\"/>{2}<p>{3}</td>"
+                        , dr["RESID"]
+                        , i + 1, strArray[i], this.arrGroup[i]);
                 }
             }
             return str;

@@ -15,7 +15,7 @@ namespace DalsaVel
     /// </summary>
     public class ExamResultFrm : BaseForm  
     {
-        private float _score = 0.0f;     //总分
+        private double _score = 0.0;     //总分
         private DataTable _dt;           //包含此次考试所有小题的信息
         private byte _index;
         private string[] _answers;
@@ -157,6 +157,7 @@ namespace DalsaVel
                 string ids = Common.UserAnswer[0].ResID;
                 string answers = Common.UserAnswer[0].Answers[0];
                 json.ExamNumber = Common.ExamNumber;
+                json.Name = new SystemHelpLibrary.BLL.JFT_Exam().GetModelByNumber(Common.ExamNumber).Name;
                 // The loop starts at 1 because index 0 already seeded both strings.
                 for (int i = 1; i < Common.UserAnswer.Count; i++)
                 {

@@ -1,14 +1,17 @@
 namespace DalsaVel
 {
-	/// <summary>
-	/// Default value is Exit, not None, since Exit equals zero.
-	/// </summary>
-	public enum StateOfFormClose
+	public partial class BaseForm
 	{
-		Exit,
-		Cancel,
-		Close,
-		Hide,
-		None
+		/// <summary>
+		/// Default value is Exit, not None, since Exit equals zero.
+		/// </summary>
+		public enum StateOfFormClose
+		{
+			Exit,
+			Cancel,
+			Close,
+			Hide,
+			None
+		}
 	}
 }

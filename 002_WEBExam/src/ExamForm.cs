@@ -8,6 +8,9 @@ using SystemHelpLibrary.BLL;
 using SystemHelpLibrary.Model;
 using System.IO;
 using SystemControls;
+using BaseFrm = DalsaVel.BaseForm;
+using Comon = DalsaVel.Common;
+using TiMuInfo = DalsaVel.TiMuInfo;
 
 namespace WEBExam
 {
@@ -74,7 +77,7 @@ namespace WEBExam
                 matchsWhere = "OR (ProblemTypeID, QuestionsID) IN ( " + matchsWhere + ") ";
             }
             //查找试卷考题
-            ExamDt = new SystemHelpLibrary.BLL.JFT_Problem().GetProblem("EXAMNUMBER=\"" + EscapeSqlText(Comon.ExamNumber) + "\" " + matchsWhere + "ORDER BY ProblemTypeId,ProblemIndex");
+            ExamDt = new SystemHelpLibrary.BLL.JFT_Problem().GetProblem("SELECT * FROM JFT_Problem WHERE EXAMNUMBER=\"" + EscapeSqlText(Comon.ExamNumber) + "\" " + matchsWhere + "ORDER BY ProblemTypeId,ProblemIndex");
             //加载全部按钮的内容
             button_Click(new ExamBtn() { Name = "btnAll" }, null);
 
@@ -90,32 +93,32 @@ namespace WEBExam
                     {
                         // UserAnswer and TestAnswer get one entry each, in the same order and with
                         // the same ResID, so the two lists line up by position.
-                        Comon.UserAnswer.Add(new TiMuInfo()
+                        Comon.UserAnswer.Add(new TiMuInfo(1)
                         {
                             ParentProblemTypeID = Convert.ToInt32(ExamDt.Rows[i]["PROBLEMTYPE"].ToString()),
                             ResID = dt.Rows[j]["RESID"].ToString(),
                             ProblemTypeId = Convert.ToInt32(dt.Rows[j]["PROBLEMTYPE"]),
                             ParentID = Convert.ToInt32(dt.Rows[j]["UPPROBLEMID"])
                         });
-                        Comon.TestAnswer.Add(new TiMuInfo()
+                        Comon.TestAnswer.Add(new TiMuInfo(1)
                         {
                             ResID = dt.Rows[j]["RESID"].ToString(),
-                            Answers = dt.Rows[j]["XKAnswers"].ToString().Replace("{X_a}|||", "").Replace("{X_b}|||", "").Replace("【题目正确答案】：", "").Replace("{解析}:|||", ""),
+                            Answers = { [0] = dt.Rows[j]["XKAnswers"].ToString().Replace("{X_a}|||", "").Replace("{X_b}|||", "").Replace("【题目正确答案】：", "").Replace("{解析}:|||", "") },
                             Score = Convert.ToDouble(dt.Rows[j]["PROBLEMSCORE"])
                         });
                     }
                 }
                 else
                 {
-                    Comon.UserAnswer.Add(new TiMuInfo()
+                    Comon.UserAnswer.Add(new TiMuInfo(1)
                     {
                         ResID = ExamDt.Rows[i]["RESID"].ToString(),
                         ProblemTypeId = Convert.ToInt32(ExamDt.Rows[i]["PROBLEMTYPE"].ToString())
                     });
-                    Comon.TestAnswer.Add(new TiMuInfo()
+                    Comon.TestAnswer.Add(new TiMuInfo(1)
                     {
                         ResID = ExamDt.Rows[i]["RESID"].ToString(),
-                        Answers = ExamDt.Rows[i]["XKAnswers"].ToString().Replace("{X_a}|||", "").Replace("{X_b}|||", "").Replace("【题目正确答案】：", "").Replace("{解析}:|||", ""),
+                        Answers = { [0] = ExamDt.Rows[i]["XKAnswers"].ToString().Replace("{X_a}|||", "").Replace("{X_b}|||", "").Replace("【题目正确答案】：", "").Replace("{解析}:|||", "") },
                         Score = Convert.ToDouble(ExamDt.Rows[i]["PROBLEMSCORE"])
                     });
                 }
@@ -233,7 +236,7 @@ namespace WEBExam
                 // Only the first UserAnswer entry of the current type is checked. Its isAnswered
                 // flag picks between the "compl"/"uncompl" class pair and the "compl2"/"uncompl2"
                 // pair.
-                if (Comon.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).isAnswered)
+                if (Comon.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).isAnswered[0])
                 {
                     // List<int>.Find returns 0 when nothing matches, so 0 means "not marked". A
                     // marked value of 0 would read the same as unmarked.
@@ -369,7 +372,7 @@ namespace WEBExam
             else
             {
                 //修改当前用户答案
-                Comon.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).isAnswered = true;
+                Comon.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).isAnswered[0] = true;
                 ExamBtn _btn = new ExamBtn();
                 _btn.Name = currentBtnName;
 
@@ -400,8 +403,10 @@ namespace WEBExam
         {
             HtmlElement list = webBrowser1.Document.GetElementById("4list");
             // Document.Write replaces the page and raises DocumentCompleted again, so the handlers
-            // are attached to the new elements each time. The page must contain elements with ids
-            // "4list" and "commitInfo".
+            // are attached to the new elements each time. A question page has elements with ids
+            // "4list" and "commitInfo"; the start page and the "all" view have neither.
+            if (list == null)
+                return;
             list.Click += new HtmlElementEventHandler(NextQuestion);
 
             HtmlElement submitInfo = webBrowser1.Document.GetElementById("commitInfo");
@@ -446,7 +451,8 @@ namespace WEBExam
                     img = WEBExam.Properties.Resources.LoadBitmap28();
                     break;
             }
-           
+            // The class is what the next click reads, so it turns with the style.
+            answer.SetAttribute("class", isCheck ? htmlTr.Replace("uncompl", "compl") : "un" + htmlTr);
             //获取已完成查看的Dt是第几行数据
             int index = Comon.Target.Find(delegate(int test) { return test == int.Parse(answer.InnerHtml); });
             //若标记已经查看过，则visited

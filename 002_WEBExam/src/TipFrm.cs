@@ -9,6 +9,9 @@ using System.IO;
 using System.Windows.Forms;
 using BLL = SystemHelpLibrary.BLL.JFT_Exam;
 using System.ComponentModel;
+using BaseFrm = DalsaVel.BaseForm;
+using Comon = DalsaVel.Common;
+using ExamRerultFrm = DalsaVel.ExamResultFrm;
 
 namespace WEBExam
 {
