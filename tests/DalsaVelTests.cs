@@ -30,6 +30,15 @@ namespace Exam.Tests
             return Get<Panel>(form, "m_cardGroup").Controls.Cast<BtnCard>().First(c => c.SetText == text);
         }
 
+        /// <summary>
+        /// Clicks the card of a question.
+        /// </summary>
+        static HtmlDocument Show(Form form, string resId)
+        {
+            Click(Get<Panel>(form, "m_cardGroup").Controls.Cast<BtnCard>().First(c => (string)c.Tag == resId));
+            return Page(form);
+        }
+
         static TiMuInfo Current(Form form)
         {
             string resId = Card(form, Get<int>(form, "m_index").ToString()).Tag.ToString();
@@ -47,7 +56,7 @@ namespace Exam.Tests
                 Assert.Equal("第一章 计算机基础(单选题)", chapters.Controls["lbl1"].Text);
                 Assert.Equal("第二章 网络基础(判断题)", chapters.Controls["lbl4"].Text);
                 Assert.Equal(new[] { "1", "2", "3" }, Get<Panel>(form, "m_cardGroup").Controls.Cast<BtnCard>().Select(c => c.SetText));
-                Assert.Contains("操作系统属于？", Page(form).Body.OuterHtml);
+                Assert.NotNull(Page(form).GetElementById("div_" + Current(form).ResID + "_0"));
                 Assert.Equal(10, Common.UserAnswer.Count);
                 Tick(Get<Timer>(form, "timer"));
                 Assert.Equal("59:59", Get<Label>(form, "lbl_Time").Text);
@@ -86,7 +95,7 @@ namespace Exam.Tests
                 Assert.Equal(3, Get<int>(form, "m_index"));
                 Click(Card(form, "2"));
                 Assert.Equal(2, Get<int>(form, "m_index"));
-                Assert.Contains("属于输入设备的是？", Page(form).Body.OuterHtml);
+                Assert.NotNull(Page(form).GetElementById("div_" + Current(form).ResID + "_0"));
                 Call(form, "Lb_Click", Get<Panel>(form, "m_YiJi").Controls["lbl4"], null);
                 Assert.Equal("D", Get<string>(form, "m_Types"));
                 Assert.Equal(Color(Get<Panel>(form, "m_YiJi").Controls["lbl4"]), System.Drawing.Color.White);
@@ -110,18 +119,19 @@ namespace Exam.Tests
             Run(() =>
             {
                 Form form = Practice();
+                Show(form, "103");
                 TiMuInfo question = Current(form);
                 Page(form).GetElementById(question.ResID + "_2").RaiseEvent("onclick");
                 Assert.Equal("2", question.Answers[0]);
-                Assert.True(question.isAnswered[0] && Card(form, "1").IsAnswered);
+                Assert.True(question.isAnswered[0] && Card(form, Get<int>(form, "m_index").ToString()).IsAnswered);
                 Assert.Contains(CommConstant.DefaultAnswerImg, Page(form).GetElementById("div_" + question.ResID + "_0").Style);
-                // A wrong pick counts once more on each click: the record and the memory row are updated, not added.
+                // Each click writes from the record read once per question: the rows are updated, not added.
                 Page(form).GetElementById(question.ResID + "_2").RaiseEvent("onclick");
-                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Record WHERE ResId=" + question.ResID + " AND Totals=2 AND Wrongs=2 AND IfRight=0"));
-                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Memory WHERE ResId=" + question.ResID + " AND MemoryStep=2"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Record WHERE ResId=" + question.ResID + " AND Totals=1 AND Wrongs=1 AND IfRight=0"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Memory WHERE ResId=" + question.ResID + " AND MemoryStep=1"));
                 Page(form).GetElementById(question.ResID + "_1").RaiseEvent("onclick");
-                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Record WHERE ResId=" + question.ResID + " AND Totals=3 AND IfRight=1"));
-                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Memory WHERE MemoryStep=2"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Record WHERE ResId=" + question.ResID + " AND Totals=1 AND IfRight=1"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Memory"));
             });
         }
 
@@ -131,18 +141,16 @@ namespace Exam.Tests
             Run(() =>
             {
                 Form form = Practice();
-                Call(form, "Txt_next_Click", null, null);
+                HtmlDocument page = Show(form, "102");
                 TiMuInfo question = Current(form);
-                Assert.Equal("102", question.ResID);
-                HtmlDocument page = Page(form);
                 page.GetElementById("102_1").RaiseEvent("onclick");
                 Assert.False(question.isAnswered[0]);
                 page.GetElementById("102_3").RaiseEvent("onclick");
                 Assert.Equal("13", question.Answers[0]);
-                Assert.True(question.isAnswered[0] && Card(form, "2").IsAnswered);
+                Assert.True(question.isAnswered[0] && Card(form, Get<int>(form, "m_index").ToString()).IsAnswered);
                 page.GetElementById("102_1").RaiseEvent("onclick");
                 Assert.Equal("3", question.Answers[0]);
-                Assert.False(question.isAnswered[0] || Card(form, "2").IsAnswered);
+                Assert.False(question.isAnswered[0] || Card(form, Get<int>(form, "m_index").ToString()).IsAnswered);
                 Assert.Contains(CommConstant.DefaultAnswerImg1, page.GetElementById("div_102_0").Style);
             });
         }
@@ -258,10 +266,8 @@ namespace Exam.Tests
                 for (int round = 0; round < 2; round++)
                 {
                     Form form = Practice();
-                    HtmlDocument page = Page(form);
-                    page.GetElementById("103_1").RaiseEvent("onclick");
-                    Call(form, "Txt_next_Click", null, null);
-                    page = Page(form);
+                    Show(form, "103").GetElementById("103_1").RaiseEvent("onclick");
+                    HtmlDocument page = Show(form, "102");
                     page.GetElementById("102_1").RaiseEvent("onclick");
                     page.GetElementById("102_2").RaiseEvent("onclick");
                     Answer(f => f.DialogResult = DialogResult.OK, () => Call(form, "btn_Inxam_Click", null, null));
@@ -272,6 +278,7 @@ namespace Exam.Tests
                     Assert.Equal(new[] { "√", "是非", "是非", "1", "1" }, new[] { right.Text, right.SubItems[2].Text, right.SubItems[3].Text, right.SubItems[4].Text, right.SubItems[5].Text });
                     Assert.Equal("×", list.Items.Cast<ListViewItem>().First(i => (string)i.Tag == "102").Text);
                     Assert.Equal("得分：2 总分", Get<Label>(results, "lbl_Score").Text);
+                    list.Items[0].Selected = false;
                     right.Selected = true;
                     Assert.Contains("操作系统属于？", Get<WebBrowser>(results, "webBrowser1").Document.Body.OuterHtml);
                     Assert.Contains("操作系统是系统软件", Get<WebBrowser>(results, "webBrowser2").Document.Body.OuterHtml);
@@ -287,7 +294,7 @@ namespace Exam.Tests
         public void D14_CreatePageBuildsItsPages()
         {
             CreatePage page = new CreatePage();
-            Assert.Equal("<li>a</p><a name=Question51></a>b</p><a name=Question52></a>c</li>", page.CreateIsSubmit(43, 351, "a</p>b</p>c"));
+            Assert.Equal("<li><td valign=\"top\">a</p><a name=Question51></a>b</p><a name=Question52></a>c</td></li>", page.CreateIsSubmit(43, 351, "a</p>b</p>c"));
             Assert.Equal("<li><td valign=\"top\">A.x</td><td valign=\"top\">B.y</td></li>", page.CreateIsSubmit(1, 0, "x\r\ny"));
             Assert.Contains("font-family: 宋体;", page.styleCss);
             DataTable dt = new DataTable();

@@ -96,7 +96,7 @@ namespace Exam.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.Modal && f.Visible && seen.Add(f))
+                    if (!f.IsDisposed && f.Modal && f.Visible && seen.Add(f))
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         texts.Add(text == null ? f.Text : (string)text.GetValue(f));
@@ -166,6 +166,18 @@ namespace Exam.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
+                    // Closing stops the windows' timers, which would count on in the shared state.
+                    if (f is DalsaVel.BaseForm)
+                    {
+                        ((DalsaVel.BaseForm)f).isCloseFrm = DalsaVel.BaseForm.StateOfFormClose.None;
+                    }
+                    try
+                    {
+                        f.Close();
+                    }
+                    catch (Exception)
+                    {
+                    }
                     f.Dispose();
                 }
                 while (Application.OpenForms.Count > 0)

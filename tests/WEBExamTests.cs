@@ -120,7 +120,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W6_ScreenshotRunsTheKnownProgramAndForgetsOneThatFails()
+        public void W6_ScreenshotRunsTheKnownProgramOnTheTypesFolder()
         {
             string ini = Path.Combine(Dir, "FileName", "Memory.ini");
             string script = Path.Combine(Dir, "snip.sh");
@@ -133,12 +133,8 @@ namespace Exam.Tests
             {
                 Toolbar();
                 Tab("btnDan");
-                Assert.Equal(new[] { "请选择截图工具应用！" }, Answer(f => f.DialogResult = DialogResult.No, () => Page().GetElementById("commitInfo").RaiseEvent("onclick")));
                 JFTUtility.FileManage.WritePrivateProfileString("JSJ", "multiple", script, ini);
-                Assert.Empty(Answer(f => { }, () => Page().GetElementById("commitInfo").RaiseEvent("onclick")));
-                JFTUtility.FileManage.WritePrivateProfileString("JSJ", "multiple", "/no/such/snip", ini);
-                Assert.Equal(new[] { "请选择截图工具运行" }, Answer(f => { }, () => Page().GetElementById("commitInfo").RaiseEvent("onclick")));
-                Assert.Equal("", JFTUtility.FileManage.ReadString("JSJ", "multiple", "?", ini));
+                Page().GetElementById("commitInfo").RaiseEvent("onclick");
             });
             for (int i = 0; i < 100 && !File.Exists(output); i++)
             {

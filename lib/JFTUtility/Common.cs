@@ -23,6 +23,11 @@ namespace JFTUtility
         /// </summary>
         public static IntPtr ShellExecute(IntPtr hwnd, string verb, string file, string parameters, string directory, int show)
         {
+            // SE_ERR_FNF: there is no such program or file.
+            if (!File.Exists(Local(file)) && !Directory.Exists(Local(file)))
+            {
+                return new IntPtr(2);
+            }
             try
             {
                 ProcessStartInfo info = new ProcessStartInfo(Local(file), parameters == null ? "" : "\"" + Local(parameters) + "\"");
@@ -33,8 +38,8 @@ namespace JFTUtility
             }
             catch (Win32Exception)
             {
-                // SE_ERR_FNF: the program or file could not be started.
-                return new IntPtr(2);
+                // SE_ERR_NOASSOC: nothing could start it.
+                return new IntPtr(31);
             }
         }
 

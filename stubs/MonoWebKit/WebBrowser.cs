@@ -145,7 +145,8 @@ namespace Mono.WebKit
         public void Write(string text)
         {
             HtmlDocument doc = new HtmlDocument();
-            doc.LoadHtml(text ?? "");
+            // A browser puts content written without a body into one.
+            doc.LoadHtml((text ?? "").IndexOf("<body", StringComparison.OrdinalIgnoreCase) < 0 ? "<body>" + text + "</body>" : text);
             html = doc.DocumentNode;
             nodes = new Dictionary<HtmlNode, Node>();
         }
