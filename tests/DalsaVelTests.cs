@@ -98,7 +98,7 @@ namespace Exam.Tests
                 Assert.NotNull(Page(form).GetElementById("div_" + Current(form).ResID + "_0"));
                 Call(form, "Lb_Click", Get<Panel>(form, "m_YiJi").Controls["lbl4"], null);
                 Assert.Equal("D", Get<string>(form, "m_Types"));
-                Assert.Equal(Color(Get<Panel>(form, "m_YiJi").Controls["lbl4"]), System.Drawing.Color.White);
+                Assert.Equal(System.Drawing.Color.White, Get<Panel>(form, "m_YiJi").Controls["lbl4"].BackColor);
                 next();
                 Assert.Equal(new[] { "已经是最后一题了！" }, Answer(f => { }, next));
                 Call(form, "cctc_If_Click", null, null);
@@ -106,11 +106,6 @@ namespace Exam.Tests
                 Call(form, "cctc_If_Click", null, null);
                 Assert.True(Get<Panel>(form, "m_YiJi").Visible);
             });
-        }
-
-        static System.Drawing.Color Color(Control c)
-        {
-            return c.BackColor;
         }
 
         [Fact]
@@ -183,7 +178,6 @@ namespace Exam.Tests
             Run(() =>
             {
                 Form form = Practice();
-                PictureBox ruler = Get<PictureBox>(form, "m_marketPageSearch");
                 Call(form, "m_marketPageSearch_Click", null, null);
                 Assert.Equal("visibility:hidden", Page(form).GetElementById("style1").Style);
                 Assert.Equal("visibility:hidden", Page(form).GetElementById("btnStyle1").Style);

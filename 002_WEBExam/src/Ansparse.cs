@@ -1,22 +1,15 @@
-using System.Drawing;
-using System.Windows.Forms;
+using SystemControls;
 
 namespace WEBExam
 {
     /// <summary>
-    /// 答案解析
+    /// 答案解析：内置浏览窗口中显示解析的 HTML
     /// </summary>
-    public class Ansparse : Form
+    public class Ansparse : ExplorerFrame
     {
-        public WebBrowser webBrowser = new WebBrowser { Dock = DockStyle.Fill };
-
-        public Ansparse(string html)
+        public Ansparse(string html) : base("about:blank")
         {
-            Controls.Add(webBrowser);
-            ClientSize = new Size(640, 480);
-            StartPosition = FormStartPosition.CenterScreen;
             Text = "答案解析";
-            webBrowser.Navigate("about:blank");
             webBrowser.Document.Write(html);
         }
     }

@@ -29,16 +29,7 @@ namespace SystemControls.Common
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SystemHelpLibrary.Model.JFT_Note note = new SystemHelpLibrary.Model.JFT_Note { ResId = Convert.ToInt32(resId), Content = txtNote.Text, AddTime = DateTime.Now.ToString("yyyy-MM-dd") };
-            JFT_Note bll = new JFT_Note();
-            if (bll.Exists(resId))
-            {
-                bll.update(note);
-            }
-            else
-            {
-                bll.Insert(note);
-            }
+            new JFT_Note().Save(new SystemHelpLibrary.Model.JFT_Note { ResId = Convert.ToInt32(resId), Content = txtNote.Text, AddTime = DateTime.Now.ToString("yyyy-MM-dd") });
             DialogResult = DialogResult.OK;
         }
     }

@@ -14,6 +14,7 @@ namespace SystemControls
         {
             Controls.Add(webBrowser);
             ClientSize = new Size(800, 600);
+            StartPosition = FormStartPosition.CenterScreen;
             Text = url;
             webBrowser.Navigate(url);
         }

@@ -189,7 +189,7 @@ namespace Mono.WebKit
         public bool HasAttribute(string name) { return html.Attributes.Contains(name); }
         public string Style { get { return html.Attributes.Contains("style") ? html.Attributes["style"].Value : null; } set { html.SetAttributeValue("style", value); } }
         public string InnerHTML { get { return html.InnerHtml; } set { html.InnerHtml = value; } }
-        public string OuterHTML { get { return html.OuterHtml; } set { Write(value); } }
+        public string OuterHTML { get { return html.OuterHtml; } set { owner.Write(value); } }
         public string InnerText { get { return html.InnerText; } set { html.InnerHtml = HtmlEntity.Entitize(value); } }
         public string OuterText { get { return html.InnerText; } set { } }
         public IElementCollection All { get { return Find(n => true); } }

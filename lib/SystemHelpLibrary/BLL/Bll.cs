@@ -212,19 +212,12 @@ namespace SystemHelpLibrary.BLL
             return dt.Rows.Count == 0 ? null : new Model.JFT_Note { ResId = Convert.ToInt32(dt.Rows[0]["ResId"]), Content = dt.Rows[0]["Content"].ToString(), AddTime = dt.Rows[0]["AddTime"].ToString() };
         }
 
-        public bool Exists(string resId)
+        /// <summary>
+        /// 保存本题笔记，已有时覆盖
+        /// </summary>
+        public bool Save(Model.JFT_Note model)
         {
-            return GetModel(resId) != null;
-        }
-
-        public bool update(Model.JFT_Note model)
-        {
-            return SqliteHelper.ExecuteNonQuery("UPDATE JFT_Note SET Content=@p1, AddTime=@p2 WHERE ResId=@p0", model.ResId, model.Content, model.AddTime) > 0;
-        }
-
-        public bool Insert(Model.JFT_Note model)
-        {
-            return SqliteHelper.ExecuteNonQuery("INSERT INTO JFT_Note (ResId, Content, AddTime) VALUES (@p0, @p1, @p2)", model.ResId, model.Content, model.AddTime) > 0;
+            return SqliteHelper.ExecuteNonQuery("INSERT OR REPLACE INTO JFT_Note (ResId, Content, AddTime) VALUES (@p0, @p1, @p2)", model.ResId, model.Content, model.AddTime) > 0;
         }
     }
 }
