@@ -120,7 +120,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W6_ScreenshotRunsTheKnownProgramOnTheTypesFolder()
+        public void W6_ScreenshotAsksRemembersRunsAndForgets()
         {
             string ini = Path.Combine(Dir, "FileName", "Memory.ini");
             string script = Path.Combine(Dir, "snip.sh");
@@ -133,8 +133,22 @@ namespace Exam.Tests
             {
                 Toolbar();
                 Tab("btnDan");
-                JFTUtility.FileManage.WritePrivateProfileString("JSJ", "multiple", script, ini);
-                Page().GetElementById("commitInfo").RaiseEvent("onclick");
+                // A kept program that does not start is forgotten.
+                JFTUtility.FileManage.WritePrivateProfileString("JSJ", "multiple", "/no/such/snip", ini);
+                Assert.Equal(new[] { "请选择截图工具运行" }, Answer(f => { }, () => Page().GetElementById("commitInfo").RaiseEvent("onclick")));
+                Assert.Equal("", JFTUtility.FileManage.ReadString("JSJ", "multiple", "?", ini));
+                // None known: the student is asked, picks one in the file dialog, and it is kept and run.
+                // (Dialogs are answered before any program starts: after a child process Mono's timers
+                // in a new modal loop wait for an X event, which a person's click would give.)
+                Assert.Equal(new[] { "请选择截图工具应用！", "Open" }, Answer(f =>
+                {
+                    foreach (ComboBox name in f.Controls.OfType<ComboBox>().Where(c => c.DropDownStyle != ComboBoxStyle.DropDownList))
+                    {
+                        name.Text = script;
+                    }
+                    f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open")?.PerformClick();
+                }, () => Page().GetElementById("commitInfo").RaiseEvent("onclick")));
+                Assert.Equal(script, JFTUtility.FileManage.ReadString("JSJ", "multiple", "", ini));
             });
             for (int i = 0; i < 100 && !File.Exists(output); i++)
             {
@@ -261,6 +275,19 @@ namespace Exam.Tests
                 ExamResultFrm results = (ExamResultFrm)Application.OpenForms["ExamResultFrm"];
                 Assert.Equal("得分：5 总分", Get<Label>(results, "lbl_Score").Text);
                 Assert.Equal("√", Get<ListView>(results, "listView1").Items.Cast<ListViewItem>().First(i => (string)i.Tag == "701").Text);
+            });
+        }
+
+        [Fact]
+        public void W13_NoReportEndsTheProgram()
+        {
+            Run(() =>
+            {
+                TipFrm tip = Toolbar();
+                Answer(f => f.DialogResult = f is JFTUtility.ProgressFrm ? DialogResult.OK : DialogResult.No, () => Call(tip, "btnJiaoJuan_Click", null, null));
+                Assert.True(tip.IsDisposed);
+                Assert.Equal(BaseForm.StateOfFormClose.Exit, tip.isCloseFrm);
+                Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => !f.IsDisposed && f.Visible));
             });
         }
 
