@@ -147,6 +147,18 @@ namespace Exam.Tests
                 Assert.Equal("3", question.Answers[0]);
                 Assert.False(question.isAnswered[0] || Card(form, Get<int>(form, "m_index").ToString()).IsAnswered);
                 Assert.Contains(CommConstant.DefaultAnswerImg1, page.GetElementById("div_102_0").Style);
+                // Picked out of order, the answer keeps the choices' order; a redrawn page shows the picks.
+                page.GetElementById("102_1").RaiseEvent("onclick");
+                Show(form, "101");
+                page = Show(form, "102");
+                Assert.Equal(new[] { true, false, true }, new[] { 1, 2, 3 }.Select(n => page.GetElementById("102_" + n).OuterHtml.Contains("checked=")));
+                page.GetElementById("102_1").RaiseEvent("onclick");
+                Assert.Equal("3", question.Answers[0]);
+                page.GetElementById("102_1").RaiseEvent("onclick");
+                Assert.Equal("13", question.Answers[0]);
+                Answer(f => f.DialogResult = DialogResult.OK, () => Call(form, "btn_Inxam_Click", null, null));
+                ListView list = Get<ListView>(Application.OpenForms["ExamResultFrm"], "listView1");
+                Assert.Equal("√", list.Items.Cast<ListViewItem>().First(i => (string)i.Tag == "102").Text);
             });
         }
 

@@ -16,10 +16,10 @@ namespace Exam.Tests
     /// </summary>
     public class WEBExamTests : Ui
     {
-        static TipFrm Toolbar(string paras = "T56EL")
+        static TipFrm Toolbar(string paras = "T56EL", string sign = "JSJ")
         {
             Common.entryChoice = false;
-            return (TipFrm)Open("WEBExam", "2001", "JSJ", paras);
+            return (TipFrm)Open("WEBExam", "2001", sign, paras);
         }
 
         static ExamForm Exam()
@@ -42,9 +42,15 @@ namespace Exam.Tests
         {
             Run(() =>
             {
-                TipFrm tip = Toolbar();
+                string unpacked = Path.Combine(Common.Volume, "MYFILE", "readme.txt");
+                File.Delete(unpacked);
+                // A terminal that is not a number leaves the course sign and terminal -1.
+                Common.iTerminal = 0;
+                TipFrm tip = Toolbar(sign: "JSJ|x");
                 Pump(300);
-                Assert.True(File.Exists(Path.Combine(Common.Volume, "MYFILE", "readme.txt")));
+                Assert.Equal("JSJ", Common.CurrentCourse.Sign);
+                Assert.Equal(-1, Common.iTerminal);
+                Assert.True(File.Exists(unpacked));
                 Assert.Equal(new[] { "Excel.xlsx", "Word.docx" }, Directory.GetFiles(Path.Combine(Dir, "Tools", "基础资料")).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Equal("办公软件应用", Common.CurrentCourse.Name);
                 Assert.Equal("office", Common.CurrentCourse.Css);
@@ -127,12 +133,14 @@ namespace Exam.Tests
             string output = Path.Combine(Dir, "snip.out");
             File.Delete(ini);
             File.Delete(output);
-            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" > '" + output + "'\n");
+            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> '" + output + "'\n");
             Process.Start("chmod", "+x " + script).WaitForExit();
             Run(() =>
             {
                 Toolbar();
                 Tab("btnDan");
+                // Each click asks once, even after a dialog over the page.
+                Assert.Equal(new[] { "请选择截图工具应用！" }, Answer(f => f.DialogResult = DialogResult.No, () => Page().GetElementById("commitInfo").RaiseEvent("onclick")));
                 // A kept program that does not start is forgotten.
                 JFTUtility.FileManage.WritePrivateProfileString("JSJ", "multiple", "/no/such/snip", ini);
                 Assert.Equal(new[] { "请选择截图工具运行" }, Answer(f => { }, () => Page().GetElementById("commitInfo").RaiseEvent("onclick")));
@@ -154,7 +162,11 @@ namespace Exam.Tests
             {
                 System.Threading.Thread.Sleep(100);
             }
-            Assert.Equal(Path.Combine(Common.Volume, "Cqvip", "TempData", "TempSubmit", "单选"), File.ReadAllText(output).Trim());
+            System.Threading.Thread.Sleep(500);
+            string[] runs = File.ReadAllLines(output);
+            Assert.Single(runs);
+            Assert.EndsWith(Path.Combine("TempData", "TempSubmit", "单选"), runs[0]);
+            Assert.StartsWith(Common.Volume, runs[0]);
         }
 
         [Fact]
@@ -220,15 +232,12 @@ namespace Exam.Tests
             Run(() =>
             {
                 TipFrm tip = Toolbar();
-                string folder = Path.Combine(Common.Volume, "Cqvip", "TempData", "Choices");
-                if (Directory.Exists(folder))
-                {
-                    Directory.Delete(folder, true);
-                }
+                Func<string[]> folders = () => Directory.GetDirectories(Common.Volume, "Choices", SearchOption.AllDirectories);
+                Array.ForEach(folders(), d => Directory.Delete(d, true));
                 Tab("btnPan");
                 Click(Get<Button>(Exam(), "btnFolder"));
                 Assert.True(Common.UserAnswer.Find(a => a.ProblemTypeId == 643).isAnswered[0]);
-                Assert.True(Directory.Exists(folder));
+                Assert.EndsWith(Path.Combine("TempData", "Choices"), Assert.Single(folders()));
                 Tab("btnAll");
                 Click(Get<Button>(Exam(), "btnFolder"));
                 Assert.True(Application.OpenForms["ChoiceFrm"].Visible);

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using BLL = SystemHelpLibrary.BLL;
 using Model = SystemHelpLibrary.Model;
@@ -1115,10 +1116,10 @@ namespace DalsaVel
 
             if (inner.Contains("checked"))
             {
-                // A checked box appends its value to the answer string and an unchecked box
-                // removes it. The answer holds the selected option values joined together, for
-                // example "13".
-                pos = tmpUserAnswer.Answers[0] + pos;
+                // A checked box adds its value to the answer string and an unchecked box
+                // removes it. The answer holds the selected option values joined together in the
+                // order of the choices, for example "13".
+                pos = string.Concat((tmpUserAnswer.Answers[0] + pos).OrderBy(c => c));
                 tmpUserAnswer.isAnswered[0] = true;
                 lab.IsAnswered = true;
 

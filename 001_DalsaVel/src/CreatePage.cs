@@ -341,10 +341,10 @@ namespace DalsaVel
                 // Types other than 单选题 and 多选题 produce no inputs, and the result is empty.
                 if (dr["TopicsType"].ToString() == "单选题")
                 {
-                    // Pre-checking uses only UserAnswer[0]. A letter counts as chosen if it
-                    // appears anywhere in that string, so "AC" checks both A and C. A null or
-                    // empty array throws here.
-                    str += string.Format("<td><input type=\"radio\" " + (UserAnswer[0].Contains(this.arrGroup[i].ToString()) ? "checked=\"checked\"" : "") + " name=\"rad_{0}\" value=\"{1}\" id=\"{0}_{1}\"/>{2}<p>{2}</td>"
+                    // Pre-checking uses only UserAnswer[0]. A choice counts as chosen if the value
+                    // it records appears anywhere in that string, so "13" checks the first and the
+                    // third. A null or empty array throws here.
+                    str += string.Format("<td><input type=\"radio\" " + (UserAnswer[0].Contains((i + 1).ToString()) ? "checked=\"checked\"" : "") + " name=\"rad_{0}\" value=\"{1}\" id=\"{0}_{1}\"/>{2}<p>{2}</td>"
                        , dr["RESID"]
                        , i + 1
                        , strArray[i]);
@@ -353,7 +353,7 @@ namespace DalsaVel
                 {
                     // Each checkbox is named check_<ResID> and valued by its position from 1, so
                     // the boxes can be selected together. The letter is printed after the text.
-                    str += string.Format("<td><input type=\"checkbox\" " + (UserAnswer[0].Contains(this.arrGroup[i].ToString()) ? "checked=\"checked\"" : "") + " name=\"check_{0}\" value=\"{1}\" id=\"{0}_{1}\"/>{2}<p>{3}</td>"
+                    str += string.Format("<td><input type=\"checkbox\" " + (UserAnswer[0].Contains((i + 1).ToString()) ? "checked=\"checked\"" : "") + " name=\"check_{0}\" value=\"{1}\" id=\"{0}_{1}\"/>{2}<p>{3}</td>"
                         , dr["RESID"]
                         , i + 1, strArray[i], this.arrGroup[i]);
                 }

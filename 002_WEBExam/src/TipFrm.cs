@@ -99,13 +99,14 @@ namespace WEBExam
             Comon.CurrentCourse.Sign = Sign;
             try
             {
-                // With no '|', the whole Sign is kept and iTerminal is left unchanged. A terminal
-                // part that is not a number makes int.Parse throw, and iTerminal becomes -1.
+                // With no '|', the whole Sign is kept and iTerminal is left unchanged. The sign is
+                // taken first; a terminal part that is not a number makes int.Parse throw, and
+                // iTerminal becomes -1.
                 string[] strs = Sign.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 if (strs.Length > 1)
                 {
-                    Comon.iTerminal = int.Parse(strs[1]);
                     Comon.CurrentCourse.Sign = strs[0];
+                    Comon.iTerminal = int.Parse(strs[1]);
                 }
             }
             catch { 

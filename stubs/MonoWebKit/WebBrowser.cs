@@ -75,12 +75,14 @@ namespace Mono.WebKit
         public void Stop() { }
 
         /// <summary>
-        /// Raises the load events again for the document as it stands (after a Write).
+        /// Loads the document as it stands again (after a Write, and whenever Mono refreshes, as when a
+        /// dialog disables the window): its elements are built anew, so handlers on the old ones go.
         /// </summary>
         public void Reload()
         {
             if (document != null)
             {
+                document.Write(document.OuterHTML);
                 Raise(document.Url);
             }
         }
