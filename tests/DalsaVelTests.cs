@@ -105,6 +105,17 @@ namespace Exam.Tests
                 Assert.False(Get<Panel>(form, "m_YiJi").Visible);
                 Call(form, "cctc_If_Click", null, null);
                 Assert.True(Get<Panel>(form, "m_YiJi").Visible);
+                // A row of another type is left out, and a section with no questions is passed through.
+                SystemHelpLibrary.SqliteHelper.ExecuteNonQuery("DELETE FROM ttwl2009_tk WHERE wlid IN (104, 105); INSERT INTO ttwl2009_tk (id, wlid, wlpid, typeid, typeode, parentid) VALUES (11, 111, 1001, 11, 3, 1)");
+                form = Practice();
+                Assert.Equal(8, Common.UserAnswer.Count);
+                next();
+                next();
+                next();
+                Assert.Equal("C", Get<string>(form, "m_Types"));
+                Call(form, "Txt_Up_Click", null, null);
+                Assert.Equal("A", Get<string>(form, "m_Types"));
+                Assert.Equal(3, Get<int>(form, "m_index"));
             });
         }
 
@@ -120,12 +131,12 @@ namespace Exam.Tests
                 Assert.Equal("2", question.Answers[0]);
                 Assert.True(question.isAnswered[0] && Card(form, Get<int>(form, "m_index").ToString()).IsAnswered);
                 Assert.Contains(CommConstant.DefaultAnswerImg, Page(form).GetElementById("div_" + question.ResID + "_0").Style);
-                // Each click writes from the record read once per question: the rows are updated, not added.
+                // Each click counts on in the question's rows: they are updated, not added.
                 Page(form).GetElementById(question.ResID + "_2").RaiseEvent("onclick");
-                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Record WHERE ResId=" + question.ResID + " AND Totals=1 AND Wrongs=1 AND IfRight=0"));
-                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Memory WHERE ResId=" + question.ResID + " AND MemoryStep=1"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Record WHERE ResId=" + question.ResID + " AND Totals=2 AND Wrongs=2 AND IfRight=0"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Memory WHERE ResId=" + question.ResID + " AND MemoryStep=2"));
                 Page(form).GetElementById(question.ResID + "_1").RaiseEvent("onclick");
-                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Record WHERE ResId=" + question.ResID + " AND Totals=1 AND IfRight=1"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Record WHERE ResId=" + question.ResID + " AND Totals=3 AND Wrongs=2 AND IfRight=1"));
                 Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_Memory"));
             });
         }
@@ -236,7 +247,8 @@ namespace Exam.Tests
                 Assert.Equal(new[] { "距离考试结束还有5分钟！" }, Answer(f => { }, () => Tick(timer)));
                 Common.TestTimeleft = 1;
                 Assert.Equal(new[] { "交卷" }, Answer(f => f.DialogResult = DialogResult.Cancel, () => Tick(timer)));
-                Assert.False(timer.Enabled);
+                Assert.True(timer.Enabled);
+                timer.Stop();
             });
         }
 
@@ -276,6 +288,8 @@ namespace Exam.Tests
                     HtmlDocument page = Show(form, "102");
                     page.GetElementById("102_1").RaiseEvent("onclick");
                     page.GetElementById("102_2").RaiseEvent("onclick");
+                    Call(form, "Lb_Click", Get<Panel>(form, "m_YiJi").Controls["lbl3"], null);
+                    Show(form, "104").GetElementById("104_2").RaiseEvent("onclick");
                     Answer(f => f.DialogResult = DialogResult.OK, () => Call(form, "btn_Inxam_Click", null, null));
                     ExamResultFrm results = (ExamResultFrm)Application.OpenForms["ExamResultFrm"];
                     ListView list = Get<ListView>(results, "listView1");
@@ -283,6 +297,7 @@ namespace Exam.Tests
                     ListViewItem right = list.Items.Cast<ListViewItem>().First(i => (string)i.Tag == "103");
                     Assert.Equal(new[] { "√", "是非", "是非", "1", "1" }, new[] { right.Text, right.SubItems[2].Text, right.SubItems[3].Text, right.SubItems[4].Text, right.SubItems[5].Text });
                     Assert.Equal("×", list.Items.Cast<ListViewItem>().First(i => (string)i.Tag == "102").Text);
+                    Assert.Equal("2", list.Items.Cast<ListViewItem>().First(i => (string)i.Tag == "104").SubItems[5].Text);
                     Assert.Equal("得分：2 总分", Get<Label>(results, "lbl_Score").Text);
                     list.Items[0].Selected = false;
                     right.Selected = true;
@@ -292,30 +307,41 @@ namespace Exam.Tests
                     Click(Get<PictureBox>(results, "pictureBox1"));
                     Assert.True(results.IsDisposed);
                 }
-                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_ExamLog WHERE Name='计算机基础模拟考试' AND Score=2"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM JFT_ExamLog WHERE Name='计算机基础模拟考试' AND Score=2 AND '|' || Answers || '|' LIKE '%|2|%'"));
+                // An exam with no questions hands in to an empty list.
+                Form none = Open("DalsaVel", "9", "JSJ", "exam");
+                Answer(f => f.DialogResult = DialogResult.OK, () => Call(none, "btn_Inxam_Click", null, null));
+                Assert.Empty(Get<ListView>(Application.OpenForms["ExamResultFrm"], "listView1").Items);
+                Assert.Equal("得分：0 总分", Get<Label>(Application.OpenForms["ExamResultFrm"], "lbl_Score").Text);
             });
         }
 
         [Fact]
         public void D14_CreatePageBuildsItsPages()
         {
+            Common.CurrentCourse.Sign = "JSJ";
             CreatePage page = new CreatePage();
             Assert.Equal("<li><td valign=\"top\">a</p><a name=Question51></a>b</p><a name=Question52></a>c</td></li>", page.CreateIsSubmit(43, 351, "a</p>b</p>c"));
             Assert.Equal("<li><td valign=\"top\">A.x</td><td valign=\"top\">B.y</td></li>", page.CreateIsSubmit(1, 0, "x\r\ny"));
+            Assert.Equal("<li><td valign=\"top\">a</p><a name=Question0></a>b</p><a name=Question1></a>c</td></li>", page.CreateIsSubmit(1, 0, "a</p>b</p>c"));
             Assert.Contains("font-family: 宋体;", page.styleCss);
             DataTable dt = new DataTable();
             foreach (string c in new[] { "RESID", "examnumber", "Stem", "stempic", "Remark", "Choices", "TopicsType" })
             {
                 dt.Columns.Add(c);
             }
-            dt.Rows.Add("7", "", "题干", "", "备注", "甲\r\n乙", "多选题");
+            dt.Rows.Add("7", "", "题干<img src=\"" + SystemHelpLibrary.Model.ServerInfo.IP + "/Data/SYNONIX/ImagesJSJ/Question7.png\">", "", "备注", "甲\r\n乙", "多选题");
             string[] answer = { "" };
             string[] image = { CommConstant.DefaultAnswerImg1 };
             Assert.Equal("<td><input type=\"checkbox\"  name=\"check_7\" value=\"1\" id=\"7_1\"/>甲<p>A</td><td><input type=\"checkbox\"  name=\"check_7\" value=\"2\" id=\"7_2\"/>乙<p>B</td>", page.SplitChoice(dt.Rows[0], answer));
             string body = page.CreateBody(dt.Rows[0], 3, answer, image);
             Assert.Contains("id=\"div_7_0\"", body);
             Assert.Contains("答案解析：无解析", body);
-            Assert.Contains("题干解析：无解析", page.CreateBlank(dt.Rows[0], 3, answer, image));
+            Assert.Contains("题干解析：备注", body);
+            Assert.Contains("题干<img src=\"" + AppDomain.CurrentDomain.BaseDirectory + @"Data\SYNONIX\ImagesJSJ\Question7.png", body);
+            string blank = page.CreateBlank(dt.Rows[0], 3, answer, image);
+            Assert.Contains("题干解析：备注", blank);
+            Assert.Contains("题干<img src=\"" + AppDomain.CurrentDomain.BaseDirectory, blank);
             Assert.Equal("", page.CreateBlank(dt.Rows[0], 3, answer, new string[0]));
         }
     }

@@ -166,7 +166,11 @@ namespace Exam.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    // Closing stops the windows' timers, which would count on in the shared state.
+                    // The windows' timers are stopped: they would count on in the shared state.
+                    foreach (FieldInfo timer in f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(t => t.FieldType == typeof(System.Windows.Forms.Timer)))
+                    {
+                        ((System.Windows.Forms.Timer)timer.GetValue(f)).Stop();
+                    }
                     if (f is DalsaVel.BaseForm)
                     {
                         ((DalsaVel.BaseForm)f).isCloseFrm = DalsaVel.BaseForm.StateOfFormClose.None;

@@ -46,6 +46,7 @@ namespace Exam.Tests
                 File.Delete(unpacked);
                 // A terminal that is not a number leaves the course sign and terminal -1.
                 Common.iTerminal = 0;
+                SystemHelpLibrary.SqliteHelper.ExecuteNonQuery("UPDATE JFT_Exam SET Time=45 WHERE ExamNumber='2001'");
                 TipFrm tip = Toolbar(sign: "JSJ|x");
                 Pump(300);
                 Assert.Equal("JSJ", Common.CurrentCourse.Sign);
@@ -54,12 +55,12 @@ namespace Exam.Tests
                 Assert.Equal(new[] { "Excel.xlsx", "Word.docx" }, Directory.GetFiles(Path.Combine(Dir, "Tools", "基础资料")).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Equal("办公软件应用", Common.CurrentCourse.Name);
                 Assert.Equal("office", Common.CurrentCourse.Css);
-                Assert.Equal(120, Common.TestTimeleft);
+                Assert.Equal(45 * 60, Common.TestTimeleft);
                 Assert.Equal(6, Common.ProblemTypeS.Count);
                 Assert.Equal(SystemInformation.WorkingArea.Width, tip.Width);
                 Assert.True(Exam().Visible);
                 Tick(Get<Timer>(tip, "timer1"));
-                Assert.Equal("剩余时间：119:59", Get<Label>(tip, "lbTimes").Text);
+                Assert.Equal("剩余时间：44:59", Get<Label>(tip, "lbTimes").Text);
             });
         }
 
@@ -174,6 +175,8 @@ namespace Exam.Tests
         {
             Run(() =>
             {
+                // The analysis is the shown question's, whose id is not the type's number.
+                SystemHelpLibrary.SqliteHelper.ExecuteNonQuery("UPDATE JFT_Problem SET RESID=601 WHERE RESID=641; UPDATE JFT_Problem SET UPPROBLEMID=601 WHERE UPPROBLEMID=641");
                 Toolbar();
                 Tab("btnDan");
                 string shown = null;
@@ -321,7 +324,8 @@ namespace Exam.Tests
                     Tick(timer);
                 }
                 Assert.Equal(new[] { "交卷" }, Answer(f => f.DialogResult = DialogResult.Cancel, () => Tick(timer)));
-                Assert.False(timer.Enabled);
+                Assert.True(timer.Enabled);
+                timer.Stop();
             });
         }
 

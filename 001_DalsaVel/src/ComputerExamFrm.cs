@@ -289,9 +289,8 @@ namespace DalsaVel
                 DataRow[] dr = ExamDt.Select("typeid IN(" + SonId.TrimEnd(',') + ")");
                 foreach (DataRow row in dr)
                 {
-                    // typeode 1 is single choice and 2 is true/false. Any other value matches no
-                    // case, so the UserTimuInfo and Answertiminfo left over from the previous row
-                    // are added again.
+                    // typeode 1 is single choice and 2 is true/false. A row of any other type is
+                    // skipped.
                     EnterSum = Convert.ToInt32(row["typeode"]);
                     switch (EnterSum)
                     {
@@ -342,8 +341,10 @@ namespace DalsaVel
                             Answertiminfo.Answers = new string[] { AnswersStr };
                             Answertiminfo.Score = Convert.ToDouble(row["fzkf"]);
                             break;
+                        default:
+                            continue;
                     }
-                    // UserAnswer and TestAnswer are filled in step, one entry per row, and both
+                    // UserAnswer and TestAnswer are filled in step, one entry per kept row, and both
                     // are keyed by ResID. Later lookups use Find on ResID, so if a wlid appears
                     // twice only its first entry is ever used.
                     Common.UserAnswer.Add(UserTimuInfo);
@@ -455,6 +456,8 @@ namespace DalsaVel
                 myNewRecord.Wrongs += 1;
             }
 
+            // The cached record follows what is saved, so the next answer counts on from it.
+            List_jft_records[List_jft_records.IndexOf(modelRecord)] = myNewRecord;
             BLL.JFT_Record recordBll = new BLL.JFT_Record();
             // Updates when a row for this question and exam exists, otherwise inserts one.
             if (recordBll.ExistsByResidAndExamId(resId, Common.ExamNumber))
@@ -516,6 +519,7 @@ namespace DalsaVel
                 return;
             //如果用户答错，记忆次数加1
             trueModelRecord.MemoryStep += 1;
+            List_jft_memorys[List_jft_memorys.IndexOf(modelRecord)] = trueModelRecord;
             BLL.JFT_Memory trueModelMemory = new BLL.JFT_Memory();
             if (trueModelMemory.Exists(resId))
             {
@@ -563,7 +567,7 @@ namespace DalsaVel
                 Txt_next.Image = global::DalsaVel.Properties.Resources.TipDown2;
                 Txt_next.Cursor = Cursors.Default;
             }
-            else if (TimuIndex == ((BtnCard)m_cardGroup.Controls[0]).SetText)
+            else if (m_cardGroup.Controls.Count == 0 || TimuIndex == ((BtnCard)m_cardGroup.Controls[0]).SetText)
             {
                 Txt_Up.Image = global::DalsaVel.Properties.Resources.index_up;
                 Txt_Up.Cursor = Cursors.Hand;
@@ -681,7 +685,7 @@ namespace DalsaVel
                     // On the first card of C, going back moves to the end of A. m_typeIndexA is
                     // set before Lb_Click so A opens on its last question. Lb_Click only resets
                     // the index of the section being left (C here), so this value survives.
-                    if (m_index.ToString() == ((BtnCard)m_cardGroup.Controls[0]).SetText)
+                    if (m_cardGroup.Controls.Count == 0 || m_index.ToString() == ((BtnCard)m_cardGroup.Controls[0]).SetText)
                     {
                         Control[] lbls = m_YiJi.Controls.Find("lbl1", false);
                         m_typeIndexA = m_index - 1;
@@ -691,7 +695,7 @@ namespace DalsaVel
                     m_index--;
                     break;
                 case "B":
-                    if (m_index.ToString() == ((BtnCard)m_cardGroup.Controls[0]).SetText)
+                    if (m_cardGroup.Controls.Count == 0 || m_index.ToString() == ((BtnCard)m_cardGroup.Controls[0]).SetText)
                     {
                         Control[] lbls = m_YiJi.Controls.Find("lbl3", false);
                         m_typeIndexC = m_index - 1;
@@ -701,7 +705,7 @@ namespace DalsaVel
                     m_index--;
                     break;
                 case "D":
-                    if (m_index.ToString() == ((BtnCard)m_cardGroup.Controls[0]).SetText)
+                    if (m_cardGroup.Controls.Count == 0 || m_index.ToString() == ((BtnCard)m_cardGroup.Controls[0]).SetText)
                     {
                         Control[] lbls = m_YiJi.Controls.Find("lbl2", false);
                         m_typeIndexB = m_index - 1;
@@ -1297,12 +1301,13 @@ namespace DalsaVel
             // Remaining seconds are shown as mm:ss. For example, 5400 shows "90:00" and 299 shows
             // "04:59".
             lbl_Time.Text = string.Format("{0:00}:{1:00}", Common.TestTimeleft / 60, Common.TestTimeleft % 60);
-            // Reaching zero stops the timer first, so submitting is not triggered again on the
-            // next tick.
+            // Reaching zero stops the timer while the hand-in asks, so its dialog is not opened
+            // again on the next tick; a cancelled hand-in counts on and asks again.
             if (Common.TestTimeleft <= 0)
             {
                 timer.Enabled = false;
                 btn_Inxam_Click(null, null);
+                timer.Enabled = !IsDisposed;
             }
             // Fires only on the tick where exactly 300 seconds remain, so the five-minute warning
             // shows once.
@@ -1325,6 +1330,7 @@ namespace DalsaVel
             {
                 timer.Enabled = false;
                 btn_Inxam_Click(null, null);
+                timer.Enabled = !IsDisposed;
             }
             if (Common.TestTimeleft == 300)
             {

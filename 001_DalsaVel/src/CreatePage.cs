@@ -88,7 +88,7 @@ namespace DalsaVel
             sb.Append("position:relative;\n");
             sb.Append("top:-4px;\n");
             sb.Append("width: 100%;\n");
-            sb.Append("height: 1px\n");
+            sb.Append("height: 1px;\n");
             sb.Append("text-align:left ;\n");
             sb.Append("overflow: hidden;\n");
             sb.Append("bottom: 0px;\n");
@@ -175,10 +175,10 @@ namespace DalsaVel
                 if (arrQues.Length != 0)
                 {
                     int flag = 0;
-                    // The loop runs up to iStep + 1 times, but flag stops it at the last fragment.
+                    // The loop runs until flag reaches the last fragment, so no text is dropped.
                     // The final fragment never gets an anchor, and its closing </p> is not put
                     // back.
-                    for (int snu = (startNum - 1) * iStep + 1; snu <= startNum * iStep + 1; snu++)
+                    for (int snu = (startNum - 1) * iStep + 1; flag < arrQues.Length; snu++)
                     {
                         int nu = num + snu;
                         strQuestions = strQuestions + arrQues[flag];
@@ -256,16 +256,16 @@ namespace DalsaVel
                 sb.Append("答案解析：");
                 sb.Append(resolve);
                 sb.Append("</li>");
-                // The emptiness test is on StemPic, not Remark. A Remark is hidden whenever
-                // stempic is empty, and an empty Remark is shown as blank.
-                string remark = string.IsNullOrEmpty(StemPic) ? "无解析" : Remark;
+                // The stem explanation comes from the Remark column, and "无解析" is shown when
+                // that column is empty.
+                string remark = string.IsNullOrEmpty(Remark) ? "无解析" : Remark;
                 sb.Append("</p><hr/><b>");
                 sb.Append("题干解析：");
                 sb.Append(remark);
                 sb.Append("</li>");
                 // The replacement runs on the whole page, so server image URLs inside Stem,
                 // Choices and the explanations all point at the local folder.
-                sb = sb.Replace(old, @path);
+                sb = sb.Replace(old, @"<img src=""" + path);
                 return sb.ToString();
             }
             catch (Exception) { return ""; }
@@ -311,14 +311,14 @@ namespace DalsaVel
                 sb.Append("答案解析：");
                 sb.Append(resolve);
                 sb.Append("</li>");
-                string remark = string.IsNullOrEmpty(StemPic) ? "无解析" : Remark;
+                string remark = string.IsNullOrEmpty(Remark) ? "无解析" : Remark;
                 sb.Append("</p><hr/><b>");
                 sb.Append("题干解析：");
                 sb.Append(remark);
                 sb.Append("</li>");
                 // Only the prefix up to "Question" is replaced, so each file name after it is
                 // kept.
-                sb = sb.Replace(old, @path);
+                sb = sb.Replace(old, @"<img src=""" + path);
                 return sb.ToString();
             }
             catch (Exception) { return ""; }

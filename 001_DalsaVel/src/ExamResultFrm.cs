@@ -101,12 +101,12 @@ namespace DalsaVel
                             char[] userChars = _curUser.Answers[j].ToCharArray();
                             Array.Sort(userChars);
                             string userString = new string(userChars);
-                            // A multi-choice answer of fewer than two letters is cleared in the
-                            // shared record. The comparison still uses userString, which was taken
-                            // before clearing, and the list and saved log read the cleared value.
+                            // A multi-choice answer of fewer than two letters counts as unanswered,
+                            // as on the exam page; the record keeps the pick, so the list and the
+                            // saved log show it. The comparison uses userString.
                             if (userString.Length < 2)
                             {
-                                _curUser.Answers[j] = null;
+                                _curUser.isAnswered[j] = false;
                             }
 
                             char[] chars = fromAtsItem.Answers[0].ToCharArray();
@@ -135,9 +135,10 @@ namespace DalsaVel
                 item.Tag = _curUser.ResID;
                 listView1.Items.Add(item);
             }
-            // Selecting the first row raises ItemSelectionChanged, which fills both browsers. This
-            // throws when UserAnswer is empty.
-            listView1.Items[0].Selected = true;
+            // Selecting the first row raises ItemSelectionChanged, which fills both browsers. With
+            // no answers there is no row to select.
+            if (listView1.Items.Count > 0)
+                listView1.Items[0].Selected = true;
             // This appends to the designer text "得分：" rather than replacing it.
             lbl_Score.Text += _score .ToString () + " 总分"; //总分
         }

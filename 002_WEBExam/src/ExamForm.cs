@@ -479,8 +479,7 @@ namespace WEBExam
         /// </summary>
         private void SnipExam(object sender, EventArgs e)
         {
-            // Any exception in the screenshot flow is swallowed, so a failure shows nothing beyond
-            // the messages above.
+            // Any exception in the screenshot flow is shown to the student.
             try
             {
                 // 调用截屏工具截屏上传
@@ -529,9 +528,9 @@ namespace WEBExam
                     return;
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(this, ex.Message, "错误");
             }
         }
         #endregion
@@ -548,9 +547,9 @@ namespace WEBExam
         /// <param name="e"></param>
         private void ReadparseClick(object sender, EventArgs e)
         {
-            // The row is looked up by RESID equal to currentProblemType, and its PROBLEMANALYSIS
-            // HTML is shown in a dialog.
-            DataRow[] ResID = ExamDt.Select("RESID=" + currentProblemType.ToString());
+            // The row is the parent question of the current type's first UserAnswer entry, and its
+            // PROBLEMANALYSIS HTML is shown in a dialog.
+            DataRow[] ResID = ExamDt.Select("RESID=" + Comon.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).ParentID);
             string decodeHtml = ResID[0]["PROBLEMANALYSIS"].ToString();
 
             Ansparse frm1 = new Ansparse(decodeHtml);

@@ -57,12 +57,13 @@ namespace WEBExam
                 {
                     MessageBox.Show(this, "您还需要 5分钟交卷！", "提醒!");
                 }
-                // The timer is stopped before the forced hand-in so that the modal dialogs shown
-                // there do not let further ticks re-enter it.
+                // The timer is stopped during the forced hand-in so that the modal dialogs shown
+                // there do not let further ticks re-enter it; a cancelled hand-in counts on.
                 if(TestTimeleft <= 0)
                 {
                     this.timer1.Enabled = (false);
                     this.btnJiaoJuan_Click(null, null);
+                    this.timer1.Enabled = !this.IsDisposed;
                 }
             };
             Comon.Practice = (false);
@@ -78,22 +79,23 @@ namespace WEBExam
             this.timer1 = new Timer();
             this.ASyn = new Timer();
             this.InitializeComponent();
-            int TestTimeleft = 0x1c20;
+            Comon.TestTimeleft = 0x1c20;
             this.timer1.Interval = 0x3e8;
-            // This constructor uses the same two-hour, one-second countdown as the parameterless
-            // one.
+            // This constructor counts down the exam's own time, which Load reads, one second a
+            // tick.
             this.timer1.Tick += delegate (object sender, EventArgs args) {
-                TestTimeleft--;
-                this.lbTimes.Text = string.Format("剩余时间：{0:00}:{1:00}", TestTimeleft / 60, TestTimeleft % 60);
+                Comon.TestTimeleft--;
+                this.lbTimes.Text = string.Format("剩余时间：{0:00}:{1:00}", Comon.TestTimeleft / 60, Comon.TestTimeleft % 60);
                 SetTime.OnTimeChange(this.lbTimes.Text);
-                if (TestTimeleft == 300)
+                if (Comon.TestTimeleft == 300)
                 {
                     MessageBox.Show(this, "您还需要 5分钟交卷！", "提醒!");
                 }
-                if (TestTimeleft <= 0)
+                if (Comon.TestTimeleft <= 0)
                 {
                     this.timer1.Enabled = (false);
                     this.btnJiaoJuan_Click(null, null);
+                    this.timer1.Enabled = !this.IsDisposed;
                 }
             };
             Comon.CurrentCourse.Sign = Sign;
@@ -144,15 +146,15 @@ namespace WEBExam
         /// </summary>
         private void BtnSTa_Click(Object e, EventArgs i)
         {
-            this.ASyn.Start();
             // In practice mode, only the "T56EL" parameter lets the toolbar stay open. Any other
-            // value closes it with the Exit state.
+            // value closes it with the Exit state, before anything is unpacked.
             if (this.paras != "T56EL" && Comon.Practice)
             {
                 this.isCloseFrm = (StateOfFormClose.Exit);
                 this.Close();
                 return;
             }
+            this.ASyn.Start();
             if (Comon.Practice)
             {
                 // The course name and style come from the first row of tiku.db for this sign. An
@@ -164,7 +166,8 @@ namespace WEBExam
 
                 Comon.zhunkaozheng = "1010010000i";
                 SystemHelpLibrary.Model.JFT_Exam bll = new BLL().GetModelByNumber(Comon.ExamNumber);
-                Comon.TestTimeleft = bll.Time;
+                // The exam's time is in minutes; the countdown works in seconds.
+                Comon.TestTimeleft = bll.Time * 60;
                 Comon.ProblemTypeS = new SystemHelpLibrary.BLL.JFT_ProblemType().GetModels();
             }
             base.Location = new System.Drawing.Point(0, 0);
