@@ -18,7 +18,7 @@ namespace DalsaVel
         public BaseForm()
         {
             FormBorderStyle = FormBorderStyle.None;
-            MouseDown += BaseFrm_MouseDown;
+            MouseDown += BaseForm_MouseDown;
             MouseMove += (sender, e) => { if (dragging && e.Button == MouseButtons.Left) Location = new Point(Location.X + e.X - dragFrom.X, Location.Y + e.Y - dragFrom.Y); };
             MouseUp += (sender, e) => dragging = false;
         }
@@ -26,7 +26,7 @@ namespace DalsaVel
         /// <summary>
         /// 按下鼠标开始拖动窗体
         /// </summary>
-        public virtual void BaseFrm_MouseDown(object sender, MouseEventArgs e)
+        public virtual void BaseForm_MouseDown(object sender, MouseEventArgs e)
         {
             dragFrom = e.Location;
             dragging = e.Button == MouseButtons.Left;

@@ -4,8 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SystemHelpLibrary.BLL;
-using Comon = DalsaVel.Common;
-using TiMuInfo = DalsaVel.TiMuInfo;
+using DalsaVel;
 
 namespace WEBExam
 {
@@ -29,7 +28,7 @@ namespace WEBExam
             Controls.Add(lblTime);
             Controls.Add(btnBack);
             int no = 1;
-            foreach (TiMuInfo info in Comon.UserAnswer.FindAll(A => A.ProblemTypeId == 1 || A.ProblemTypeId == 2))
+            foreach (TiMuInfo info in Common.UserAnswer.FindAll(A => A.ProblemTypeId == 1 || A.ProblemTypeId == 2))
             {
                 DataRow dr = new JFT_Problem().GetProblemById(info.ResID).Rows[0];
                 pnlQuestions.Controls.Add(new Label { Text = no++ + ". " + dr["Stem"], AutoSize = true });

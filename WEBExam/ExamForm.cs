@@ -8,13 +8,12 @@ using SystemHelpLibrary.BLL;
 using SystemHelpLibrary.Model;
 using System.IO;
 using SystemControls;
-using BaseFrm = DalsaVel.BaseForm;
-using Comon = DalsaVel.Common;
-using TiMuInfo = DalsaVel.TiMuInfo;
+using DalsaVel;
+using Common = DalsaVel.Common;
 
 namespace WEBExam
 {
-    public partial class ExamForm : BaseFrm
+    public partial class ExamForm : BaseForm
     {
 
         #region 成员变量及委托
@@ -36,22 +35,22 @@ namespace WEBExam
             btnDan.BtnClick += new EventHandler(button_Click);
             btnDuo.BtnClick += new EventHandler(button_Click);
             btnPan.BtnClick += new EventHandler(button_Click);
-            Comon.UserAnswer = new List<TiMuInfo>();
-            Comon.TestAnswer = new List<TiMuInfo>();
-            Comon.Target = new List<int>();
+            Common.UserAnswer = new List<TiMuInfo>();
+            Common.TestAnswer = new List<TiMuInfo>();
+            Common.Target = new List<int>();
 
 
             // Closing hides this form instead of disposing it, so the loaded answer lists survive
             // a reopen.
-            this.isCloseFrm = BaseFrm.StateOfFormClose.Hide;
+            this.isCloseFrm = BaseForm.StateOfFormClose.Hide;
         }
         
         #region 窗体加载
         private void KaoShiUI_Load(object sender, EventArgs e)
         {
             //判断登陆权限
-            if (Comon.iTerminal == -1) {
-                lblBiJi.Visible = Comon.Practice;
+            if (Common.iTerminal == -1) {
+                lblBiJi.Visible = Common.Practice;
             }
 
             // The hook set here is released only in KaoShiUI_FormClosed.
@@ -59,7 +58,7 @@ namespace WEBExam
             loadUI();
             webBrowser1.Navigate("htm/initPage.htm");
             //查找考试相关的match
-            List<SystemHelpLibrary.Model.JFT_Match> matchs = new SystemHelpLibrary.BLL.JFT_Match().Select().FindAll(A => A.ExamNumber == Comon.ExamNumber);
+            List<SystemHelpLibrary.Model.JFT_Match> matchs = new SystemHelpLibrary.BLL.JFT_Match().Select().FindAll(A => A.ExamNumber == Common.ExamNumber);
             string matchsWhere = "";
             if (matchs.Count > 0)
             {
@@ -77,7 +76,7 @@ namespace WEBExam
                 matchsWhere = "OR (ProblemTypeID, QuestionsID) IN ( " + matchsWhere + ") ";
             }
             //查找试卷考题
-            ExamDt = new SystemHelpLibrary.BLL.JFT_Problem().GetProblem("SELECT * FROM JFT_Problem WHERE EXAMNUMBER=\"" + EscapeSqlText(Comon.ExamNumber) + "\" " + matchsWhere + "ORDER BY ProblemTypeId,ProblemIndex");
+            ExamDt = new SystemHelpLibrary.BLL.JFT_Problem().GetProblem("SELECT * FROM JFT_Problem WHERE EXAMNUMBER=\"" + EscapeSqlText(Common.ExamNumber) + "\" " + matchsWhere + "ORDER BY ProblemTypeId,ProblemIndex");
             //加载全部按钮的内容
             button_Click(new ExamBtn() { Name = "btnAll" }, null);
 
@@ -93,14 +92,14 @@ namespace WEBExam
                     {
                         // UserAnswer and TestAnswer get one entry each, in the same order and with
                         // the same ResID, so the two lists line up by position.
-                        Comon.UserAnswer.Add(new TiMuInfo(1)
+                        Common.UserAnswer.Add(new TiMuInfo(1)
                         {
                             ParentProblemTypeID = Convert.ToInt32(ExamDt.Rows[i]["PROBLEMTYPE"].ToString()),
                             ResID = dt.Rows[j]["RESID"].ToString(),
                             ProblemTypeId = Convert.ToInt32(dt.Rows[j]["PROBLEMTYPE"]),
                             ParentID = Convert.ToInt32(dt.Rows[j]["UPPROBLEMID"])
                         });
-                        Comon.TestAnswer.Add(new TiMuInfo(1)
+                        Common.TestAnswer.Add(new TiMuInfo(1)
                         {
                             ResID = dt.Rows[j]["RESID"].ToString(),
                             Answers = { [0] = dt.Rows[j]["XKAnswers"].ToString().Replace("{X_a}|||", "").Replace("{X_b}|||", "").Replace("【题目正确答案】：", "").Replace("{解析}:|||", "") },
@@ -110,12 +109,12 @@ namespace WEBExam
                 }
                 else
                 {
-                    Comon.UserAnswer.Add(new TiMuInfo(1)
+                    Common.UserAnswer.Add(new TiMuInfo(1)
                     {
                         ResID = ExamDt.Rows[i]["RESID"].ToString(),
                         ProblemTypeId = Convert.ToInt32(ExamDt.Rows[i]["PROBLEMTYPE"].ToString())
                     });
-                    Comon.TestAnswer.Add(new TiMuInfo(1)
+                    Common.TestAnswer.Add(new TiMuInfo(1)
                     {
                         ResID = ExamDt.Rows[i]["RESID"].ToString(),
                         Answers = { [0] = ExamDt.Rows[i]["XKAnswers"].ToString().Replace("{X_a}|||", "").Replace("{X_b}|||", "").Replace("【题目正确答案】：", "").Replace("{解析}:|||", "") },
@@ -191,7 +190,7 @@ namespace WEBExam
                 case "btnDan":
                     panelTopDiv.Visible = true;
                     panelTop.Visible = true;
-                    panelTool.Visible = Comon.Practice;
+                    panelTool.Visible = Common.Practice;
                     currentProblemType = 641;
                     // Single choice filters on PROBLEMTYPE 641, while multiple choice and
                     // true/false filter on 2 and 3. Only the first matching row is rendered below.
@@ -202,7 +201,7 @@ namespace WEBExam
                 case "btnDuo":
                     panelTopDiv.Visible = true;
                     panelTop.Visible = true;
-                    panelTool.Visible = Comon.Practice;
+                    panelTool.Visible = Common.Practice;
                     currentRows = ExamDt.Select("PROBLEMTYPE=" + 2);
                     currentProblemType = 642;
                     currentSingleProblemType = 42;
@@ -211,7 +210,7 @@ namespace WEBExam
                 case "btnPan":
                     panelTopDiv.Visible = true;
                     panelTop.Visible = true; 
-                    panelTool.Visible = Comon.Practice;
+                    panelTool.Visible = Common.Practice;
                     currentRows = ExamDt.Select("PROBLEMTYPE=" + 3);
                     currentProblemType = 643;
                     currentSingleProblemType = 43;
@@ -236,22 +235,22 @@ namespace WEBExam
                 // Only the first UserAnswer entry of the current type is checked. Its isAnswered
                 // flag picks between the "compl"/"uncompl" class pair and the "compl2"/"uncompl2"
                 // pair.
-                if (Comon.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).isAnswered[0])
+                if (Common.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).isAnswered[0])
                 {
                     // List<int>.Find returns 0 when nothing matches, so 0 means "not marked". A
                     // marked value of 0 would read the same as unmarked.
-                    currentAnswerType = Comon.Target.Find(A => A == currentSingleProblemType) == 0 ? "uncompl" : "compl";
-                    lbldtk.Image = Comon.Target.Find(A => A == currentSingleProblemType) == 0 ? WEBExam.Properties.Resources.LoadBitmap28() : WEBExam.Properties.Resources.LoadBitmap47();
+                    currentAnswerType = Common.Target.Find(A => A == currentSingleProblemType) == 0 ? "uncompl" : "compl";
+                    lbldtk.Image = Common.Target.Find(A => A == currentSingleProblemType) == 0 ? WEBExam.Properties.Resources.LoadBitmap28() : WEBExam.Properties.Resources.LoadBitmap47();
                 }
                 else
                 {
-                    currentAnswerType = Comon.Target.Find(A => A == currentSingleProblemType) == 0 ? "uncompl2" : "compl2";
-                    lbldtk.Image = Comon.Target.Find(A => A == currentSingleProblemType) == 0 ? WEBExam.Properties.Resources.LoadBitmap2() : WEBExam.Properties.Resources.LoadBitmap46();
+                    currentAnswerType = Common.Target.Find(A => A == currentSingleProblemType) == 0 ? "uncompl2" : "compl2";
+                    lbldtk.Image = Common.Target.Find(A => A == currentSingleProblemType) == 0 ? WEBExam.Properties.Resources.LoadBitmap2() : WEBExam.Properties.Resources.LoadBitmap46();
                 }
                 lbldtk.Text = currentSingleProblemType.ToString();
 
 
-                currentHtmlstr = currentHtml.Create((DataRow)currentRows[0], currentSingleProblemType, currentAnswerType);
+                currentHtmlstr = currentHtml.Create(currentRows[0], currentSingleProblemType, currentAnswerType);
                 // The page template's {index} placeholder is filled with the type name, which is
                 // the same name used for the screenshot folder.
                 webBrowser1.Document.Write(currentHtmlstr.Replace("{index}", FileName));
@@ -337,16 +336,16 @@ namespace WEBExam
             {
                 // Outside practice, the choice window may be entered only once per run. After the
                 // first entry entryChoice blocks any later one.
-                if (!Comon.Practice)
+                if (!Common.Practice)
                 {
-                    if (Comon.entryChoice)
+                    if (Common.entryChoice)
                     {
                         MessageBox.Show(this, DaTiKaFrm.Lang.GetText("KaoShiUI_OnlyOneExam"), "提示",
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Information);
                         return;
                     }
-                    Comon.entryChoice = true;
+                    Common.entryChoice = true;
                 }
                
 
@@ -372,14 +371,14 @@ namespace WEBExam
             else
             {
                 //修改当前用户答案
-                Comon.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).isAnswered[0] = true;
+                Common.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).isAnswered[0] = true;
                 ExamBtn _btn = new ExamBtn();
                 _btn.Name = currentBtnName;
 
                 button_Click(_btn, null);
 
                 // The answers folder is opened under the configured volume root.
-                JFTUtility.FileManage.openFolder(Comon.Volume + @"\Cqvip\TempData\Choices");
+                JFTUtility.FileManage.openFolder(Common.Volume + @"\Cqvip\TempData\Choices");
             }
         }
 
@@ -454,10 +453,10 @@ namespace WEBExam
             // The class is what the next click reads, so it turns with the style.
             answer.SetAttribute("class", isCheck ? htmlTr.Replace("uncompl", "compl") : "un" + htmlTr);
             //获取已完成查看的Dt是第几行数据
-            int index = Comon.Target.Find(delegate(int test) { return test == int.Parse(answer.InnerHtml); });
+            int index = Common.Target.Find(delegate(int test) { return test == int.Parse(answer.InnerHtml); });
             //若标记已经查看过，则visited
-            if (isCheck) Comon.Target.Add(int.Parse(answer.InnerHtml));
-            else Comon.Target.Remove(index);
+            if (isCheck) Common.Target.Add(int.Parse(answer.InnerHtml));
+            else Common.Target.Remove(index);
             lbldtk.Image = img;
 
         }
@@ -483,7 +482,7 @@ namespace WEBExam
             try
             {
                 // 调用截屏工具截屏上传
-                string name = JFTUtility.Common.Run(Comon.CurrentCourse.Sign);
+                string name = JFTUtility.Common.Run(Common.CurrentCourse.Sign);
                 // The tool is chosen in this order: the course's own run result, then the path
                 // saved in Memory.ini under the course sign, then a path the user picks, which is
                 // saved for next time. Answering No aborts.
@@ -491,7 +490,7 @@ namespace WEBExam
                 {
                     if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "FileName\\Memory.ini"))
                     {
-                        name = JFTUtility.FileManage.ReadString(Comon.CurrentCourse.Sign, "multiple", "",
+                        name = JFTUtility.FileManage.ReadString(Common.CurrentCourse.Sign, "multiple", "",
                             AppDomain.CurrentDomain.BaseDirectory + "FileName\\Memory.ini");
                     }
                     if (string.IsNullOrEmpty(name))
@@ -501,7 +500,7 @@ namespace WEBExam
                             OpenFileDialog openFileDialog = new OpenFileDialog();
                             if (DialogResult.OK == openFileDialog.ShowDialog())
                             {
-                                JFTUtility.FileManage.WritePrivateProfileString(Comon.CurrentCourse.Sign, "multiple", openFileDialog.FileName, AppDomain.CurrentDomain.BaseDirectory + "FileName\\Memory.ini");
+                                JFTUtility.FileManage.WritePrivateProfileString(Common.CurrentCourse.Sign, "multiple", openFileDialog.FileName, AppDomain.CurrentDomain.BaseDirectory + "FileName\\Memory.ini");
                                 name = openFileDialog.FileName;
                             }
                         }
@@ -515,12 +514,12 @@ namespace WEBExam
                 // ShellExecute returns a value of 32 or less on failure. In that case the saved
                 // tool path is cleared so the user is asked again on the next try. The target
                 // folder is named after the current type.
-                if (JFTUtility.Common.ShellExecute(this.Handle, "open", name, Comon.Volume + @"\Cqvip\TempData\TempSubmit\" + FileName, null, 1).ToInt32() <= 32)
+                if (JFTUtility.Common.ShellExecute(this.Handle, "open", name, Common.Volume + @"\Cqvip\TempData\TempSubmit\" + FileName, null, 1).ToInt32() <= 32)
                 {
                     MessageBox.Show("请选择截图工具运行", "错误");
                     if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "FileName\\Memory.ini"))
                     {
-                        JFTUtility.FileManage.WritePrivateProfileString(Comon.CurrentCourse.Sign, "multiple", "",
+                        JFTUtility.FileManage.WritePrivateProfileString(Common.CurrentCourse.Sign, "multiple", "",
     AppDomain.CurrentDomain.BaseDirectory + "FileName\\Memory.ini");
 
                     }
@@ -549,8 +548,8 @@ namespace WEBExam
         {
             // The row is the parent question of the current type's first UserAnswer entry, and its
             // PROBLEMANALYSIS HTML is shown in a dialog.
-            DataRow[] ResID = ExamDt.Select("RESID=" + Comon.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).ParentID);
-            string decodeHtml = ResID[0]["PROBLEMANALYSIS"].ToString();
+            DataRow[] rows = ExamDt.Select("RESID=" + Common.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType).ParentID);
+            string decodeHtml = rows[0]["PROBLEMANALYSIS"].ToString();
 
             Ansparse frm1 = new Ansparse(decodeHtml);
             frm1.ShowDialog();
@@ -569,8 +568,8 @@ namespace WEBExam
         {
             // Notes and related knowledge both use the ResID of the first UserAnswer entry of the
             // current type.
-            TiMuInfo info = Comon.UserAnswer.Find(A => A.ProblemTypeId == Convert.ToInt32(currentProblemType));
-            SystemControls.Common.BijiFrame biji = new SystemControls.Common.BijiFrame(info.ResID.ToString());
+            TiMuInfo info = Common.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType);
+            SystemControls.Common.BijiFrame biji = new SystemControls.Common.BijiFrame(info.ResID);
             biji.ShowDialog();
 
         }
@@ -580,8 +579,8 @@ namespace WEBExam
 
         private void lblSyn_Click(object sender, EventArgs e)
         {
-            TiMuInfo info = Comon.UserAnswer.Find(A => A.ProblemTypeId == Convert.ToInt32(currentProblemType));
-            SystemControls.Common.ProblemSyn syn = new SystemControls.Common.ProblemSyn(info.ResID.ToString(), Comon.CurrentCourse.Sign);
+            TiMuInfo info = Common.UserAnswer.Find(A => A.ProblemTypeId == currentProblemType);
+            SystemControls.Common.ProblemSyn syn = new SystemControls.Common.ProblemSyn(info.ResID, Common.CurrentCourse.Sign);
             syn.ShowDialog();
         }
         #endregion
@@ -597,8 +596,8 @@ namespace WEBExam
         {
             // The exam id is the exam number with all non-digits removed. The sid is the current
             // type minus 240, so 641 gives 401.
-            int ss = Convert.ToInt32(JFTUtility.StringTest.RemoveNotNumber(Comon.ExamNumber));
-            string url = "http://exam.example/login.aspx?eid=" + ss + "&isonlyid=YOUR_ISONLY_ID&sid=" + (Convert.ToInt32(currentProblemType) - 240) + "&retUrl=KaoShi";
+            int examId = Convert.ToInt32(JFTUtility.StringTest.RemoveNotNumber(Common.ExamNumber));
+            string url = "http://exam.example/login.aspx?eid=" + examId + "&isonlyid=YOUR_ISONLY_ID&sid=" + (currentProblemType - 240) + "&retUrl=KaoShi";
             try
             {
                 // If the browser fails to launch, the page opens in the built-in explorer window

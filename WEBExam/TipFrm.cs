@@ -9,14 +9,13 @@ using System.IO;
 using System.Windows.Forms;
 using BLL = SystemHelpLibrary.BLL.JFT_Exam;
 using System.ComponentModel;
-using BaseFrm = DalsaVel.BaseForm;
-using Comon = DalsaVel.Common;
-using ExamRerultFrm = DalsaVel.ExamResultFrm;
+using DalsaVel;
+using Common = DalsaVel.Common;
 
 namespace WEBExam
 {
     
-    public class TipFrm : BaseFrm
+    public class TipFrm : BaseForm
     {
         private String paras;
         private Timer timer1;
@@ -28,7 +27,7 @@ namespace WEBExam
         private Label btnGotoPraces;
         private Label btnMyCourse;
         private Label btnJiaoJuan;
-        private Label button7;
+        private Label btnStudentFolder;
         private PictureBox pictureBox2;
         private PictureBox pictureBox1;
         private Label lbTimes;
@@ -42,8 +41,8 @@ namespace WEBExam
             this.timer1 = new Timer();
             this.ASyn = new Timer();
             this.InitializeComponent();
-            int TestTimeleft = 0x1c20;
-            this.timer1.Interval = 0x3e8;
+            int TestTimeleft = 7200;
+            this.timer1.Interval = 1000;
             // Each tick is one second, so the counter counts down seconds from 7200, a two-hour
             // limit. The counter is a local captured by this lambda, so each TipFrm instance keeps
             // its own count. Example: after the first tick, 7199 shows as "119:59".
@@ -61,16 +60,16 @@ namespace WEBExam
                 // there do not let further ticks re-enter it; a cancelled hand-in counts on.
                 if(TestTimeleft <= 0)
                 {
-                    this.timer1.Enabled = (false);
+                    this.timer1.Enabled = false;
                     this.btnJiaoJuan_Click(null, null);
                     this.timer1.Enabled = !this.IsDisposed;
                 }
             };
-            Comon.Practice = (false);
+            Common.Practice = false;
         }
 
         /// <summary>
-        /// The Sign argument may be "course|terminal". The part after '|' becomes Comon.iTerminal,
+        /// The Sign argument may be "course|terminal". The part after '|' becomes Common.iTerminal,
         /// and only the first part stays as the course sign.
         /// </summary>
         public TipFrm(String ExamNumber, string Sign,  bool IsActived, String Paras,Form MainFrm)
@@ -79,26 +78,26 @@ namespace WEBExam
             this.timer1 = new Timer();
             this.ASyn = new Timer();
             this.InitializeComponent();
-            Comon.TestTimeleft = 0x1c20;
-            this.timer1.Interval = 0x3e8;
+            Common.TestTimeleft = 7200;
+            this.timer1.Interval = 1000;
             // This constructor counts down the exam's own time, which Load reads, one second a
             // tick.
             this.timer1.Tick += delegate (object sender, EventArgs args) {
-                Comon.TestTimeleft--;
-                this.lbTimes.Text = string.Format("剩余时间：{0:00}:{1:00}", Comon.TestTimeleft / 60, Comon.TestTimeleft % 60);
+                Common.TestTimeleft--;
+                this.lbTimes.Text = string.Format("剩余时间：{0:00}:{1:00}", Common.TestTimeleft / 60, Common.TestTimeleft % 60);
                 SetTime.OnTimeChange(this.lbTimes.Text);
-                if (Comon.TestTimeleft == 300)
+                if (Common.TestTimeleft == 300)
                 {
                     MessageBox.Show(this, "您还需要 5分钟交卷！", "提醒!");
                 }
-                if (Comon.TestTimeleft <= 0)
+                if (Common.TestTimeleft <= 0)
                 {
-                    this.timer1.Enabled = (false);
+                    this.timer1.Enabled = false;
                     this.btnJiaoJuan_Click(null, null);
                     this.timer1.Enabled = !this.IsDisposed;
                 }
             };
-            Comon.CurrentCourse.Sign = Sign;
+            Common.CurrentCourse.Sign = Sign;
             try
             {
                 // With no '|', the whole Sign is kept and iTerminal is left unchanged. The sign is
@@ -107,23 +106,23 @@ namespace WEBExam
                 string[] strs = Sign.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 if (strs.Length > 1)
                 {
-                    Comon.CurrentCourse.Sign = strs[0];
-                    Comon.iTerminal = int.Parse(strs[1]);
+                    Common.CurrentCourse.Sign = strs[0];
+                    Common.iTerminal = int.Parse(strs[1]);
                 }
             }
             catch { 
-                Comon.iTerminal = -1;
+                Common.iTerminal = -1;
             }
            
-            Comon.CurrentCourse.IsActive = (IsActived);
+            Common.CurrentCourse.IsActive = IsActived;
             this.paras = Paras;
-            Comon.ExamNumber = ExamNumber;
-            Comon.MainFrm = MainFrm;
+            Common.ExamNumber = ExamNumber;
+            Common.MainFrm = MainFrm;
             // The 10 ms timer defers unpacking until the form's message loop is running. It is
             // started from Load.
             this.ASyn.Interval = 10;
             this.ASyn.Tick += new EventHandler(this.ASyn_Tick);
-            Comon.Practice = true;
+            Common.Practice = true;
         }
 
         private void ASyn_Tick(object sender, EventArgs e)
@@ -132,57 +131,54 @@ namespace WEBExam
             this.ASyn.Stop();
             // MYFILE is deleted and recreated so that no files from an earlier exam are left
             // before the archive for Sign and ExamNumber is extracted.
-            FileManage.DirectoryDeleted(Comon.Volume + @"\MYFILE");
-            FileManage.CreateDirectory(Comon.Volume + @"\MYFILE");
-            FileManage.UnRar(AppDomain.CurrentDomain.BaseDirectory + @"Tools\MsStandard\" + Comon.CurrentCourse.Sign + @"\" + Comon.ExamNumber + ".Rar", Comon.Volume + @"\MYFILE");
+            FileManage.DirectoryDeleted(Common.Volume + @"\MYFILE");
+            FileManage.CreateDirectory(Common.Volume + @"\MYFILE");
+            FileManage.UnRar(AppDomain.CurrentDomain.BaseDirectory + @"Tools\MsStandard\" + Common.CurrentCourse.Sign + @"\" + Common.ExamNumber + ".Rar", Common.Volume + @"\MYFILE");
             // The 基础资料 folder is rebuilt empty, then filled from the freshly extracted files.
             FileManage.DirectoryDeleted(AppDomain.CurrentDomain.BaseDirectory + @"Tools\基础资料");
             FileManage.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"Tools\基础资料");
-            SystemHelp.MoveTwoMsStandardFiles(Comon.Volume + @"\MYFILE", AppDomain.CurrentDomain.BaseDirectory + @"Tools\基础资料");
+            SystemHelp.MoveTwoMsStandardFiles(Common.Volume + @"\MYFILE", AppDomain.CurrentDomain.BaseDirectory + @"Tools\基础资料");
         }
 
-        /// <summary>
-        /// This handler is wired to Load, not to a button.
-        /// </summary>
-        private void BtnSTa_Click(Object e, EventArgs i)
+        private void TipFrm_Load(object sender, EventArgs e)
         {
             // In practice mode, only the "T56EL" parameter lets the toolbar stay open. Any other
             // value closes it with the Exit state, before anything is unpacked.
-            if (this.paras != "T56EL" && Comon.Practice)
+            if (this.paras != "T56EL" && Common.Practice)
             {
-                this.isCloseFrm = (StateOfFormClose.Exit);
+                this.isCloseFrm = StateOfFormClose.Exit;
                 this.Close();
                 return;
             }
             this.ASyn.Start();
-            if (Comon.Practice)
+            if (Common.Practice)
             {
                 // The course name and style come from the first row of tiku.db for this sign. An
                 // empty table makes Rows[0] throw.
-                SqliteHelper.ConStr = AppDomain.CurrentDomain.BaseDirectory + @"Tools\MsStandard\" + Comon.CurrentCourse.Sign + @"\tiku.db";
+                SqliteHelper.ConStr = AppDomain.CurrentDomain.BaseDirectory + @"Tools\MsStandard\" + Common.CurrentCourse.Sign + @"\tiku.db";
                 DataTable dt = SqliteHelper.ExecuteDataSet("SELECT * FROM tbl_TestInformation");
-                Comon.CurrentCourse.Name = dt.Rows[0]["Name"].ToString();
-                Comon.CurrentCourse.Css = dt.Rows[0]["Css"].ToString();
+                Common.CurrentCourse.Name = dt.Rows[0]["Name"].ToString();
+                Common.CurrentCourse.Css = dt.Rows[0]["Css"].ToString();
 
-                Comon.zhunkaozheng = "1010010000i";
-                SystemHelpLibrary.Model.JFT_Exam bll = new BLL().GetModelByNumber(Comon.ExamNumber);
+                Common.zhunkaozheng = "1010010000i";
+                SystemHelpLibrary.Model.JFT_Exam exam = new BLL().GetModelByNumber(Common.ExamNumber);
                 // The exam's time is in minutes; the countdown works in seconds.
-                Comon.TestTimeleft = bll.Time * 60;
-                Comon.ProblemTypeS = new SystemHelpLibrary.BLL.JFT_ProblemType().GetModels();
+                Common.TestTimeleft = exam.Time * 60;
+                Common.ProblemTypeS = new SystemHelpLibrary.BLL.JFT_ProblemType().GetModels();
             }
             base.Location = new System.Drawing.Point(0, 0);
             this.Size = new System.Drawing.Size(SystemInformation.WorkingArea.Width, base.Height);
-            // kj is the gap between the title's right edge and pictureBox1, and the panel is
+            // gap is the space between the title's right edge and pictureBox1, and the panel is
             // centred in that gap. Example: with width 1382, the title ends at 82+184=266 and
-            // pictureBox1 sits at 850. That gives kj=584, so the panel x is 266+(584-200)/2=458.
-            var kj = base.Width - (lbTitle.Location.X + lbTitle.Width + (base.Width - pictureBox1.Location.X));
-            pMyCourse.Location = new System.Drawing.Point(lbTitle.Location.X + lbTitle.Width + (kj - pMyCourse.Width) / 2, pMyCourse.Location.Y);
+            // pictureBox1 sits at 850. That gives gap=584, so the panel x is 266+(584-200)/2=458.
+            var gap = base.Width - (lbTitle.Location.X + lbTitle.Width + (base.Width - pictureBox1.Location.X));
+            pMyCourse.Location = new System.Drawing.Point(lbTitle.Location.X + lbTitle.Width + (gap - pMyCourse.Width) / 2, pMyCourse.Location.Y);
             this.operModel = new ExamForm();
             this.operModel.Show();
             this.timer1.Start();
         }
 
-        private void btnShow_Click(Object e, EventArgs i)
+        private void btnShow_Click(object sender, EventArgs e)
         {
             // The Tag holds the current visibility. The designer stores it as the string "true",
             // later code stores a bool, and Convert.ToBoolean accepts both.
@@ -206,34 +202,34 @@ namespace WEBExam
             this.operModel.Show();
         }
 
-        private void button7_Click(Object e, EventArgs i)
+        private void btnStudentFolder_Click(object sender, EventArgs e)
         {
             ExamForm operModel = (ExamForm)Application.OpenForms["KaoShiUI"];
             DeleStudentFolder delOpenStudentFolderTmp = new DeleStudentFolder(operModel.btnStudentFolder_Click);
             // A throwaway Button named "btnStudentFolder" stands in as the sender for the exam
             // form's folder handler.
-            delOpenStudentFolderTmp(new Button() { Name = "btnStudentFolder" }, i);
+            delOpenStudentFolderTmp(new Button() { Name = "btnStudentFolder" }, e);
         }
 
-        private void 屏蔽Alt_F4(Object e, KeyEventArgs i)
+        private void 屏蔽Alt_F4(object sender, KeyEventArgs e)
         {
-            if (i.KeyCode == Keys.F4 && i.Modifiers == Keys.Alt)
+            if (e.KeyCode == Keys.F4 && e.Modifiers == Keys.Alt)
             {
-                i.Handled = true;
+                e.Handled = true;
             }
         }
 
         /// <summary>
         /// This is also called by the countdown with null arguments when time runs out.
         /// </summary>
-        private void btnJiaoJuan_Click(Object e, EventArgs i)
+        private void btnJiaoJuan_Click(object sender, EventArgs e)
         {
             // Cancelling the progress dialog aborts the hand-in, and the countdown keeps running.
             if (new ProgressFrm(2).ShowDialog() == DialogResult.Cancel)
             {
                 return;
             }
-            this.timer1.Enabled = (false);
+            this.timer1.Enabled = false;
             DialogResult Yesorno = MessageBox.Show(this,
                                                    "是否现在就生成一份" + "\n" + "体检记录" +
                                                        @" ""我的成绩"" " +
@@ -242,18 +238,18 @@ namespace WEBExam
                                                    MessageBoxIcon.Question);
             // The choice form is closed only if it is open. The exam form's ExamDt is still read
             // after Close, for the result report.
-            ChoiceFrm ss = (ChoiceFrm)Application.OpenForms["ChoiceFrm"];
-            if (ss != null)
+            ChoiceFrm choice = (ChoiceFrm)Application.OpenForms["ChoiceFrm"];
+            if (choice != null)
             {
-                ss.isCloseFrm = (StateOfFormClose.Close);
-                ss.Close();
+                choice.isCloseFrm = StateOfFormClose.Close;
+                choice.Close();
             }
             ExamForm operModel = (ExamForm)Application.OpenForms["KaoShiUI"];
-            operModel.isCloseFrm = (StateOfFormClose.Close);
+            operModel.isCloseFrm = StateOfFormClose.Close;
             operModel.Close();
             if (Yesorno == DialogResult.Yes)
             {
-                new ExamRerultFrm(operModel.ExamDt).Show();
+                new ExamResultFrm(operModel.ExamDt).Show();
                 this.isCloseFrm = StateOfFormClose.Close;
             }
             else
@@ -263,7 +259,7 @@ namespace WEBExam
             this.Close();
         }
 
-        private void btnGotoPraces_Click(Object e, EventArgs i)
+        private void btnGotoPraces_Click(object sender, EventArgs e)
         {
             new ProgressFrm(1).ShowDialog();
         }
@@ -272,15 +268,15 @@ namespace WEBExam
         /// This override does nothing, which replaces the base mouse-down handling for this
         /// toolbar.
         /// </summary>
-        public override void BaseFrm_MouseDown(object sender, MouseEventArgs e)
+        public override void BaseForm_MouseDown(object sender, MouseEventArgs e)
         {
         }
 
-        private void pMyCourse_Click(Object e, EventArgs i)
+        private void pMyCourse_Click(object sender, EventArgs e)
         {
         }
 
-        private void TipFrm_FormClosed(Object e, FormClosedEventArgs i)
+        private void TipFrm_FormClosed(object sender, FormClosedEventArgs e)
         {
         }
 
@@ -301,7 +297,7 @@ namespace WEBExam
             this.btnGotoPraces = new Label();
             this.btnMyCourse = new Label();
             this.btnJiaoJuan = new Label();
-            this.button7 = new Label();
+            this.btnStudentFolder = new Label();
             this.pictureBox2 = new PictureBox();
             this.pictureBox1 = new PictureBox();
             this.lbTimes = new Label();
@@ -316,7 +312,7 @@ namespace WEBExam
             // 
             // picLogo
             // 
-            this.picLogo.Image = (Image)Properties.Resources.LoadBitmap38();
+            this.picLogo.Image = Properties.Resources.LoadBitmap38();
             this.picLogo.Location = new Point(0, 6);
             this.picLogo.Name = "picLogo";
             this.picLogo.Size = new Size(72, 34);
@@ -330,7 +326,7 @@ namespace WEBExam
             this.btnShow.Cursor = Cursors.Hand;
             this.btnShow.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
             this.btnShow.ForeColor = Color.White;
-            this.btnShow.Image = (Image)Properties.Resources.LoadBitmap31();
+            this.btnShow.Image = Properties.Resources.LoadBitmap31();
             this.btnShow.Location = new Point(1049, 8);
             this.btnShow.Name = "btnShow";
             this.btnShow.Size = new Size(83, 29);
@@ -346,7 +342,7 @@ namespace WEBExam
             this.btnGotoPraces.Cursor = Cursors.Hand;
             this.btnGotoPraces.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
             this.btnGotoPraces.ForeColor = Color.White;
-            this.btnGotoPraces.Image = (Image)Properties.Resources.VAbcuIiZC3();
+            this.btnGotoPraces.Image = Properties.Resources.VAbcuIiZC3();
             this.btnGotoPraces.Location = new Point(1132, 8);
             this.btnGotoPraces.Name = "btnGotoPraces";
             this.btnGotoPraces.Size = new Size(83, 29);
@@ -361,7 +357,7 @@ namespace WEBExam
             this.btnMyCourse.Cursor = Cursors.Default;
             this.btnMyCourse.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
             this.btnMyCourse.ForeColor = Color.White;
-            this.btnMyCourse.Image = (Image)Properties.Resources.VAbcuIiZC3();
+            this.btnMyCourse.Image = Properties.Resources.VAbcuIiZC3();
             this.btnMyCourse.Location = new Point(1215, 8);
             this.btnMyCourse.Name = "btnMyCourse";
             this.btnMyCourse.Size = new Size(83, 29);
@@ -376,7 +372,7 @@ namespace WEBExam
             this.btnJiaoJuan.Cursor = Cursors.Hand;
             this.btnJiaoJuan.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
             this.btnJiaoJuan.ForeColor = Color.White;
-            this.btnJiaoJuan.Image = (Image)Properties.Resources.VAbcuIiZC3();
+            this.btnJiaoJuan.Image = Properties.Resources.VAbcuIiZC3();
             this.btnJiaoJuan.Location = new Point(1298, 8);
             this.btnJiaoJuan.Name = "btnJiaoJuan";
             this.btnJiaoJuan.Size = new Size(83, 29);
@@ -385,24 +381,24 @@ namespace WEBExam
             this.btnJiaoJuan.TextAlign = ContentAlignment.MiddleCenter;
             this.btnJiaoJuan.Click += new EventHandler(this.btnJiaoJuan_Click);
             // 
-            // button7
+            // btnStudentFolder
             // 
-            this.button7.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.button7.Cursor = Cursors.Hand;
-            this.button7.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
-            this.button7.ForeColor = Color.White;
-            this.button7.Image = (Image)Properties.Resources.VAbcuIiZC3();
-            this.button7.Location = new Point(966, 8);
-            this.button7.Name = "button7";
-            this.button7.Size = new Size(83, 29);
-            this.button7.TabIndex = 1;
-            this.button7.Text = "考生文件夹";
-            this.button7.TextAlign = ContentAlignment.MiddleCenter;
-            this.button7.Click += new EventHandler(this.button7_Click);
+            this.btnStudentFolder.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnStudentFolder.Cursor = Cursors.Hand;
+            this.btnStudentFolder.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
+            this.btnStudentFolder.ForeColor = Color.White;
+            this.btnStudentFolder.Image = Properties.Resources.VAbcuIiZC3();
+            this.btnStudentFolder.Location = new Point(966, 8);
+            this.btnStudentFolder.Name = "btnStudentFolder";
+            this.btnStudentFolder.Size = new Size(83, 29);
+            this.btnStudentFolder.TabIndex = 1;
+            this.btnStudentFolder.Text = "考生文件夹";
+            this.btnStudentFolder.TextAlign = ContentAlignment.MiddleCenter;
+            this.btnStudentFolder.Click += new EventHandler(this.btnStudentFolder_Click);
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Image = (Image)Properties.Resources.LoadBitmap32();
+            this.pictureBox2.Image = Properties.Resources.LoadBitmap32();
             this.pictureBox2.Location = new Point(10, 4);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new Size(41, 32);
@@ -413,7 +409,7 @@ namespace WEBExam
             // pictureBox1
             // 
             this.pictureBox1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.pictureBox1.Image = (Image)Properties.Resources.LoadBitmap53();
+            this.pictureBox1.Image = Properties.Resources.LoadBitmap53();
             this.pictureBox1.Location = new Point(850, 8);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new Size(35, 31);
@@ -471,7 +467,7 @@ namespace WEBExam
             // TipFrm
             // 
             this.AutoScaleDimensions = new SizeF(6f, 12f);
-            this.BackgroundImage = (Image)Properties.Resources.LoadBitmap54();
+            this.BackgroundImage = Properties.Resources.LoadBitmap54();
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.ClientSize = new Size(1382, 45);
             this.Controls.Add(this.pMyCourse);
@@ -481,13 +477,13 @@ namespace WEBExam
             this.Controls.Add(this.btnJiaoJuan);
             this.Controls.Add(this.btnMyCourse);
             this.Controls.Add(this.btnGotoPraces);
-            this.Controls.Add(this.button7);
+            this.Controls.Add(this.btnStudentFolder);
             this.Controls.Add(this.btnShow);
             this.Controls.Add(this.picLogo);
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Name = "TipFrm";
             this.ShowInTaskbar = false;
-            this.Load += new EventHandler(this.BtnSTa_Click);
+            this.Load += new EventHandler(this.TipFrm_Load);
             this.FormClosed += new FormClosedEventHandler(this.TipFrm_FormClosed);
             this.KeyDown += new KeyEventHandler(this.屏蔽Alt_F4);
             ((ISupportInitialize)this.picLogo).EndInit();
