@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DalsaVel;
 
 namespace DalsaVel
 {
@@ -40,7 +39,7 @@ namespace DalsaVel
         /// <summary>
         /// 当前班级名称
         /// </summary>
-        public static string lblName = new SystemHelpLibrary.BLL.JFT_Class().GetModel().ClassName.ToString();
+        public static string lblName = new SystemHelpLibrary.BLL.JFT_Class().GetModel().ClassName;
         /// <summary>
         /// 用户所有的选择的列表
         /// </summary>

@@ -276,7 +276,7 @@ namespace DalsaVel
             // Only the numeric form of the exam number reaches the query text; ToSqlNumber turns
             // anything that does not parse into 0.
             ExamDt = new BLL.JFT_Problem().GetProblem("SELECT * FROM dbo.ttwl2009_tk WHERE wlpid IN(" + ToSqlNumber(Common.ExamNumber) + pw + ") ORDER BY id DESC ");
-            int EnterSum = -1;
+            int typeCode = -1;
             TiMuInfo UserTimuInfo = null;
             TiMuInfo Answertiminfo = null;
             string AnswersStr = string.Empty;
@@ -291,8 +291,8 @@ namespace DalsaVel
                 {
                     // typeode 1 is single choice and 2 is true/false. A row of any other type is
                     // skipped.
-                    EnterSum = Convert.ToInt32(row["typeode"]);
-                    switch (EnterSum)
+                    typeCode = Convert.ToInt32(row["typeode"]);
+                    switch (typeCode)
                     {
                         case 1:
                             UserTimuInfo = new TiMuInfo(1);
@@ -520,14 +520,14 @@ namespace DalsaVel
             //如果用户答错，记忆次数加1
             trueModelRecord.MemoryStep += 1;
             List_jft_memorys[List_jft_memorys.IndexOf(modelRecord)] = trueModelRecord;
-            BLL.JFT_Memory trueModelMemory = new BLL.JFT_Memory();
-            if (trueModelMemory.Exists(resId))
+            BLL.JFT_Memory memoryBll = new BLL.JFT_Memory();
+            if (memoryBll.Exists(resId))
             {
-                trueModelMemory.update(trueModelRecord);
+                memoryBll.update(trueModelRecord);
             }
             else
             {
-                trueModelMemory.Insert(trueModelRecord);
+                memoryBll.Insert(trueModelRecord);
             }
         }
         #endregion

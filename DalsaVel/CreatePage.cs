@@ -1,5 +1,4 @@
 using System;
-using DalsaVel;
 using System.Text;
 using System.Data;
 using SystemHelpLibrary.BLL;
@@ -143,51 +142,51 @@ namespace DalsaVel
                 //题干分割
                 string[] arrQues = strItem.Split(new string[1] { "</p>" }, StringSplitOptions.RemoveEmptyEntries);
 
-                // With the defaults iStep 1, num 0 and startNum 0, the loop runs snu from 0 to 1,
-                // giving anchors Question0 and Question1.
+                // With the defaults iStep 1, anchorBase 0 and startNum 0, the loop runs snu from 0
+                // to 1, giving anchors Question0 and Question1.
                 int iStep = 1;
-                int num = 0;
+                int anchorBase = 0;
                 int startNum = 0;
                 if (probtype == 351)    //单选证书
                 {
                     iStep = 5;
-                    num = 40;
+                    anchorBase = 40;
                     // For example, number 43 gives startNum 3, so snu runs from 11 to 16 and
                     // anchors go from Question51 up. A number that is a multiple of 40 gives
                     // startNum 0, and the range starts at -4.
-                    startNum = number % num;
+                    startNum = number % anchorBase;
                 }
                 else if (probtype == 352)   //多选证书
                 {
                     // One step per stem fragment, starting at snu 1, so anchors are numbered from
                     // Question61.
                     iStep = arrQues.Length;
-                    num = 60;
+                    anchorBase = 60;
                     startNum = 1;
                 }
                 else                        //默认
                 {
-                    num = 0;
+                    anchorBase = 0;
                 }
                 string strQuestions = string.Empty;
                 // An empty split, for example an empty item, leaves strQuestions empty, so the
                 // list item is just "<li></li>".
                 if (arrQues.Length != 0)
                 {
-                    int flag = 0;
-                    // The loop runs until flag reaches the last fragment, so no text is dropped.
+                    int fragment = 0;
+                    // The loop runs until fragment reaches the last one, so no text is dropped.
                     // The final fragment never gets an anchor, and its closing </p> is not put
                     // back.
-                    for (int snu = (startNum - 1) * iStep + 1; flag < arrQues.Length; snu++)
+                    for (int snu = (startNum - 1) * iStep + 1; fragment < arrQues.Length; snu++)
                     {
-                        int nu = num + snu;
-                        strQuestions = strQuestions + arrQues[flag];
-                        if (flag + 1 == arrQues.Length)
+                        int anchor = anchorBase + snu;
+                        strQuestions = strQuestions + arrQues[fragment];
+                        if (fragment + 1 == arrQues.Length)
                         {
                             break;
                         }
-                        strQuestions = strQuestions + "</p><a name=" + "Question" + nu + ">" + "</a>";
-                        flag++;
+                        strQuestions = strQuestions + "</p><a name=" + "Question" + anchor + ">" + "</a>";
+                        fragment++;
                     }
                 }
                 strItem = strQuestions;

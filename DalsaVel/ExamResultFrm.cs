@@ -58,24 +58,24 @@ namespace DalsaVel
             webBrowser2.Navigate ( "Html/Empty.html" ); //考试结果中的html
             int typeId = -1;
             TiMuInfo fromAtsItem = null;
-            TiMuInfo _curUser = null;
+            TiMuInfo curUser = null;
             for (int i = 0; i < Common.UserAnswer.Count; i++)
             {
                 ListViewItem item = new ListViewItem();                
                 item.UseItemStyleForSubItems = false;
                 item.SubItems.Add((i + 1).ToString());
-                _curUser = Common.UserAnswer[i];
-                typeId = _curUser.ProblemTypeId;
+                curUser = Common.UserAnswer[i];
+                typeId = curUser.ProblemTypeId;
                 // Find returns null when the key has no entry with the same ResID, and the reads
                 // of fromAtsItem.Answers below then throw, stopping the load.
-                fromAtsItem = Common.TestAnswer.Find (x => x.ResID == _curUser.ResID );
+                fromAtsItem = Common.TestAnswer.Find (x => x.ResID == curUser.ResID );
                 switch (typeId)
                 {
                     case 1://小题为是非
                         item.SubItems.Add("是非");
-                        for (int j = 0; j < _curUser.Answers.Length; j++)
+                        for (int j = 0; j < curUser.Answers.Length; j++)
                         {
-                            if (_curUser.Answers[j] == fromAtsItem.Answers[0])
+                            if (curUser.Answers[j] == fromAtsItem.Answers[0])
                             {
                                 item.SubItems.Add("是非");
                                 item.Text = "√";
@@ -90,15 +90,15 @@ namespace DalsaVel
                             }
                         }
                         item.SubItems.Add(fromAtsItem.Answers[0]);
-                        item.SubItems.Add(_curUser.Answers[0]);
+                        item.SubItems.Add(curUser.Answers[0]);
                         break;
                     case 2://小题是多选
                         item.SubItems.Add("多选");
-                        for (int j = 0; j < _curUser.Answers.Length; j++)
+                        for (int j = 0; j < curUser.Answers.Length; j++)
                         {
                             // Both answers are sorted before comparing, so letter order does not
                             // matter: "CA" and "AC" both become "AC".
-                            char[] userChars = _curUser.Answers[j].ToCharArray();
+                            char[] userChars = curUser.Answers[j].ToCharArray();
                             Array.Sort(userChars);
                             string userString = new string(userChars);
                             // A multi-choice answer of fewer than two letters counts as unanswered,
@@ -106,7 +106,7 @@ namespace DalsaVel
                             // saved log show it. The comparison uses userString.
                             if (userString.Length < 2)
                             {
-                                _curUser.isAnswered[j] = false;
+                                curUser.isAnswered[j] = false;
                             }
 
                             char[] chars = fromAtsItem.Answers[0].ToCharArray();
@@ -126,13 +126,13 @@ namespace DalsaVel
                             }
                         }
                         item.SubItems.Add(fromAtsItem.Answers[0]);
-                        item.SubItems.Add(_curUser.Answers[0]);
+                        item.SubItems.Add(curUser.Answers[0]);
                         break;
                    
                 }
                 // The ResID stored here is the key the selection handler uses to find both the
                 // data row and the user's answer.
-                item.Tag = _curUser.ResID;
+                item.Tag = curUser.ResID;
                 listView1.Items.Add(item);
             }
             // Selecting the first row raises ItemSelectionChanged, which fills both browsers. With
@@ -151,36 +151,36 @@ namespace DalsaVel
         {
             if (Common.UserAnswer.Count != 0)
             {
-                JFT_ExamLog json = new JFT_ExamLog();
+                JFT_ExamLog examLog = new JFT_ExamLog();
                 // Ids and answers are seeded from the first question and joined with "|" in the
                 // same order, so position n in each string belongs to the same question. For
                 // example, ids "12|15|20" pair with answers "T|AC|F".
                 string ids = Common.UserAnswer[0].ResID;
                 string answers = Common.UserAnswer[0].Answers[0];
-                json.ExamNumber = Common.ExamNumber;
-                json.Name = new SystemHelpLibrary.BLL.JFT_Exam().GetModelByNumber(Common.ExamNumber).Name;
+                examLog.ExamNumber = Common.ExamNumber;
+                examLog.Name = new SystemHelpLibrary.BLL.JFT_Exam().GetModelByNumber(Common.ExamNumber).Name;
                 // The loop starts at 1 because index 0 already seeded both strings.
                 for (int i = 1; i < Common.UserAnswer.Count; i++)
                 {
                     ids += "|" + Common.UserAnswer[i].ResID;
                     answers += "|" + Common.UserAnswer[i].Answers[0];
                 }
-                json.ResIds = ids;
-                json.Answers = answers;
-                json.Score = _score;
+                examLog.ResIds = ids;
+                examLog.Answers = answers;
+                examLog.Score = _score;
                 // The time is kept only to the minute.
-                json.AddTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
-                json.IsSubmit = true;
-                json.ElapsedTime = Common.TestTimeleft.ToString();
-                json.TotalGoal = 100;
+                examLog.AddTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                examLog.IsSubmit = true;
+                examLog.ElapsedTime = Common.TestTimeleft.ToString();
+                examLog.TotalGoal = 100;
                 SystemHelpLibrary.BLL.JFT_ExamLog bll = new SystemHelpLibrary.BLL.JFT_ExamLog();
                 // Any existing record with this name is deleted first, so there is at most one
                 // record per exam name.
-                if (bll.CheckExistByExamName(json.Name))
+                if (bll.CheckExistByExamName(examLog.Name))
                 {
-                    bll.DeleteByExamName(json.Name);
+                    bll.DeleteByExamName(examLog.Name);
                 }
-                bll.Insert(json);
+                bll.Insert(examLog);
             }
            
             // The form closes whether or not anything was saved.
