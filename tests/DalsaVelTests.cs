@@ -11,7 +11,7 @@ using Common = DalsaVel.Common;
 namespace Exam.Tests
 {
     /// <summary>
-    /// The theory practice / mock exam window and its results (jobs D1-D14).
+    /// The theory practice / mock exam window and its results.
     /// </summary>
     public class DalsaVelTests : Ui
     {
@@ -46,7 +46,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D1_PracticeOpensOnTheSampleExam()
+        public void PracticeOpensOnTheSampleExam()
         {
             Run(() =>
             {
@@ -65,7 +65,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D2_MockExamOpensWithoutPracticeTools()
+        public void MockExamOpensWithoutPracticeTools()
         {
             Run(() =>
             {
@@ -79,7 +79,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D3_NavigatesAcrossSectionsCardsAndChapters()
+        public void NavigatesAcrossSectionsCardsAndChapters()
         {
             Run(() =>
             {
@@ -120,7 +120,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D4_SingleChoiceRecordsTheAnswerAndThePracticeRows()
+        public void SingleChoiceRecordsTheAnswerAndThePracticeRows()
         {
             Run(() =>
             {
@@ -142,7 +142,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D5_MultipleChoiceNeedsTwoPicks()
+        public void MultipleChoiceNeedsTwoPicks()
         {
             Run(() =>
             {
@@ -174,7 +174,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D6_MarkBoxMarksAndUnmarks()
+        public void MarkBoxMarksAndUnmarks()
         {
             Run(() =>
             {
@@ -196,7 +196,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D7_RulerHidesAndShows()
+        public void RulerHidesAndShows()
         {
             Run(() =>
             {
@@ -210,7 +210,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D8_NotesShowAndSave()
+        public void NotesShowAndSave()
         {
             Run(() =>
             {
@@ -224,7 +224,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D9_KnowledgeShowsOrSaysTheBankLacksIt()
+        public void KnowledgeShowsOrSaysTheBankLacksIt()
         {
             Run(() =>
             {
@@ -237,7 +237,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D10_CountdownWarnsThenHandsIn()
+        public void CountdownWarnsThenHandsIn()
         {
             Run(() =>
             {
@@ -253,7 +253,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D11_HandInAsksThenOpensTheResults()
+        public void HandInAsksThenOpensTheResults()
         {
             Run(() =>
             {
@@ -267,7 +267,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D12_FastApproachShowsTheDialog()
+        public void FastApproachShowsTheDialog()
         {
             Run(() =>
             {
@@ -277,7 +277,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D13_ResultsGradeShowAndSaveOneLogPerName()
+        public void ResultsGradeShowAndSaveOneLogPerName()
         {
             Run(() =>
             {
@@ -317,7 +317,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void D14_CreatePageBuildsItsPages()
+        public void CreatePageBuildsItsPages()
         {
             Common.CurrentCourse.Sign = "JSJ";
             CreatePage page = new CreatePage();

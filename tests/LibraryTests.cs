@@ -7,7 +7,7 @@ using Xunit;
 namespace Exam.Tests
 {
     /// <summary>
-    /// The rules of the shared utilities that the jobs rest on.
+    /// The rules of the shared utilities that both parts rest on.
     /// </summary>
     public class LibraryTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace Exam.Tests
 {
     /// <summary>
-    /// The operation exam toolbar, its exam window and choice window (jobs W1-W15).
+    /// The operation exam toolbar, its exam window and choice window.
     /// </summary>
     public class WEBExamTests : Ui
     {
@@ -38,7 +38,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W1_ToolbarUnpacksTheExamAndOpensTheWindow()
+        public void ToolbarUnpacksTheExamAndOpensTheWindow()
         {
             Run(() =>
             {
@@ -65,7 +65,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W2_PracticeWithOtherParasEndsTheProgram()
+        public void PracticeWithOtherParasEndsTheProgram()
         {
             ProcessStartInfo start = new ProcessStartInfo("mono", "Exam.exe WEBExam 2001 JSJ OTHER") { WorkingDirectory = Dir, UseShellExecute = false };
             using (Process program = Process.Start(start))
@@ -75,7 +75,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W3_ToolbarShowsAndHidesTheExamWindow()
+        public void ToolbarShowsAndHidesTheExamWindow()
         {
             Run(() =>
             {
@@ -91,7 +91,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W4_ExamWindowLoadsQuestionsAndTypedPages()
+        public void ExamWindowLoadsQuestionsAndTypedPages()
         {
             Run(() =>
             {
@@ -111,7 +111,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W5_DoneMarkerToggles()
+        public void DoneMarkerToggles()
         {
             Run(() =>
             {
@@ -127,7 +127,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W6_ScreenshotAsksRemembersRunsAndForgets()
+        public void ScreenshotAsksRemembersRunsAndForgets()
         {
             string ini = Path.Combine(Dir, "FileName", "Memory.ini");
             string script = Path.Combine(Dir, "snip.sh");
@@ -171,7 +171,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W7_AnalysisDialogShowsTheAnalysis()
+        public void AnalysisDialogShowsTheAnalysis()
         {
             Run(() =>
             {
@@ -186,7 +186,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W8_NotesAndKnowledgeOfTheTypesQuestion()
+        public void NotesAndKnowledgeOfTheTypesQuestion()
         {
             Run(() =>
             {
@@ -201,7 +201,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W9_CheckAndSubmitOpenTheSitesPage()
+        public void CheckAndSubmitOpenTheSitesPage()
         {
             Run(() =>
             {
@@ -217,7 +217,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W10_KeepOnTopAppliesToBothWindows()
+        public void KeepOnTopAppliesToBothWindows()
         {
             Run(() =>
             {
@@ -230,7 +230,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W11_StudentFolderOpensChoicesOrTheAnswersFolder()
+        public void StudentFolderOpensChoicesOrTheAnswersFolder()
         {
             Run(() =>
             {
@@ -249,7 +249,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W12_ChoiceWindowAnswersTheChoiceQuestions()
+        public void ChoiceWindowAnswersTheChoiceQuestions()
         {
             Run(() =>
             {
@@ -271,7 +271,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W13_HandInClosesTheWindowsAndOpensTheResults()
+        public void HandInClosesTheWindowsAndOpensTheResults()
         {
             Run(() =>
             {
@@ -291,7 +291,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W13_NoReportEndsTheProgram()
+        public void NoReportEndsTheProgram()
         {
             Run(() =>
             {
@@ -304,7 +304,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W14_PracticeDialogAltF4AndTheCountdown()
+        public void PracticeDialogAltF4AndTheCountdown()
         {
             Run(() =>
             {
@@ -330,7 +330,7 @@ namespace Exam.Tests
         }
 
         [Fact]
-        public void W15_ExamModeHasNoPracticeToolsAndOneChoiceEntry()
+        public void ExamModeHasNoPracticeToolsAndOneChoiceEntry()
         {
             Run(() =>
             {
