@@ -24,7 +24,7 @@ namespace WEBExam
         int currentSingleProblemType = 0;
         string currentBtnName = "";
         //截图上传
-        string FileName = "";
+        string typeName = "";
         public delegate void ShowHideEventHandler(bool isShow);
 
         #endregion
@@ -196,7 +196,7 @@ namespace WEBExam
                     // true/false filter on 2 and 3. Only the first matching row is rendered below.
                     currentRows = ExamDt.Select("PROBLEMTYPE=" + currentProblemType.ToString());
                     currentSingleProblemType = 41;
-                    FileName = "单选";
+                    typeName = "单选";
                     break;
                 case "btnDuo":
                     panelTopDiv.Visible = true;
@@ -205,7 +205,7 @@ namespace WEBExam
                     currentRows = ExamDt.Select("PROBLEMTYPE=" + 2);
                     currentProblemType = 642;
                     currentSingleProblemType = 42;
-                    FileName = "多选";
+                    typeName = "多选";
                     break;
                 case "btnPan":
                     panelTopDiv.Visible = true;
@@ -214,7 +214,7 @@ namespace WEBExam
                     currentRows = ExamDt.Select("PROBLEMTYPE=" + 3);
                     currentProblemType = 643;
                     currentSingleProblemType = 43;
-                    FileName = "判断";
+                    typeName = "判断";
                     break;
 
 
@@ -253,7 +253,7 @@ namespace WEBExam
                 currentHtmlstr = currentHtml.Create(currentRows[0], currentSingleProblemType, currentAnswerType);
                 // The page template's {index} placeholder is filled with the type name, which is
                 // the same name used for the screenshot folder.
-                webBrowser1.Document.Write(currentHtmlstr.Replace("{index}", FileName));
+                webBrowser1.Document.Write(currentHtmlstr.Replace("{index}", typeName));
                 webBrowser1.Refresh();
             }
 
@@ -514,7 +514,7 @@ namespace WEBExam
                 // ShellExecute returns a value of 32 or less on failure. In that case the saved
                 // tool path is cleared so the user is asked again on the next try. The target
                 // folder is named after the current type.
-                if (JFTUtility.Common.ShellExecute(this.Handle, "open", name, Common.Volume + @"\Cqvip\TempData\TempSubmit\" + FileName, null, 1).ToInt32() <= 32)
+                if (JFTUtility.Common.ShellExecute(this.Handle, "open", name, Common.Volume + @"\Cqvip\TempData\TempSubmit\" + typeName, null, 1).ToInt32() <= 32)
                 {
                     MessageBox.Show("请选择截图工具运行", "错误");
                     if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "FileName\\Memory.ini"))
